@@ -1,0 +1,10 @@
+/// <summary>
+/// Team container with no members of its own yet.
+/// </summary>
+public class CardTeam
+{
+    public CardTeam()
+    {
+    }
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MsgTipsTest : MonoBehaviour {
+
+    public float timeScale = 1.0f;
+
+}

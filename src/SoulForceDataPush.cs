@@ -1,0 +1,7 @@
+/// <summary>
+/// Server push message carrying the player's current soul force value.
+/// </summary>
+public class SoulForceDataPush
+{
+    public int soulForce { get; set; }
+}
