@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ConfigConst.BaseConfig;
+using static ConfigConst.BaseConfig;
 using ConfigConst;
 
 /// <summary>
