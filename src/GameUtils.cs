@@ -156,15 +156,13 @@ public class GameUtils
     }
 
     /// <summary>
-    /// Fight power of a set of stats: blood/5 + attack + (phyDef + magicDef)/2 + 2 × (critRate +
-    /// opposeCrit + hitRate + dodgeRate) + critMultiple, rounded down. Card.GetFightPower and the
+    /// Fight power of a set of stats: their plain sum, rounded down. Card.GetFightPower and the
     /// lineup's extra stats both use it.
     /// </summary>
     public static int CalculateFightPower(int blood, int attack, int phyDef, int magicDef, int critRate,
         int opposeCrit, int critMultiple, int hitRate, float dodgeRate)
     {
-        double power = blood / 5.0 + attack + (phyDef + magicDef) / 2.0
-            + 2.0 * (critRate + opposeCrit + hitRate + dodgeRate) + critMultiple;
+        double power = blood + attack + phyDef + magicDef + critRate + opposeCrit + critMultiple + hitRate + dodgeRate;
         return (int)Math.Floor(power);
     }
 
