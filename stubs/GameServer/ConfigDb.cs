@@ -79,14 +79,10 @@ namespace GameServer
             return outStream.ToArray();
         }
 
-        /// <summary>Rows of a table (all columns), optionally filtered by one column's value.</summary>
+        /// <summary>Rows of a table (all columns), optionally those whose column equals value; none for a missing table.</summary>
         public List<Dictionary<string, object>> Rows(string table, string column = null, object value = null)
         {
             List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
-            if (!HasTable(table))
-            {
-                return rows;
-            }
             lock (conn)
             {
                 using (SqliteCommand cmd = conn.CreateCommand())
@@ -97,18 +93,19 @@ namespace GameServer
                         cmd.CommandText += " WHERE \"" + column.Replace("\"", "") + "\" = $v";
                         cmd.Parameters.AddWithValue("$v", value);
                     }
-                    using (SqliteDataReader r = cmd.ExecuteReader())
+                    try
                     {
-                        while (r.Read())
+                        using (SqliteDataReader r = cmd.ExecuteReader())
                         {
-                            Dictionary<string, object> row = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                            for (int i = 0; i < r.FieldCount; i++)
+                            while (r.Read())
                             {
-                                row[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+                                Dictionary<string, object> row = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                                for (int i = 0; i < r.FieldCount; i++) row[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+                                rows.Add(row);
                             }
-                            rows.Add(row);
                         }
                     }
+                    catch (SqliteException e) when (e.Message.Contains("no such")) { }
                 }
             }
             return rows;
@@ -120,35 +117,14 @@ namespace GameServer
             return rows.Count > 0 ? rows[0] : null;
         }
 
-        public bool HasTable(string table)
-        {
-            lock (conn)
-            {
-                using (SqliteCommand cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = "SELECT count(*) FROM sqlite_master WHERE type='table' AND name = $n";
-                    cmd.Parameters.AddWithValue("$n", table);
-                    return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
-                }
-            }
-        }
-
         public static int Int(Dictionary<string, object> row, string col, int def = 0)
         {
-            if (row == null || !row.TryGetValue(col, out object v) || v == null) return def;
-            try { return Convert.ToInt32(v); } catch (Exception) { return def; }
-        }
-
-        public static double Dbl(Dictionary<string, object> row, string col)
-        {
-            if (row == null || !row.TryGetValue(col, out object v) || v == null) return 0;
-            try { return Convert.ToDouble(v); } catch (Exception) { return 0; }
+            return row != null && row.TryGetValue(col, out object v) && v != null ? Convert.ToInt32(v) : def;
         }
 
         public static string Str(Dictionary<string, object> row, string col)
         {
-            if (row == null || !row.TryGetValue(col, out object v) || v == null) return "";
-            return Convert.ToString(v);
+            return row != null && row.TryGetValue(col, out object v) && v != null ? Convert.ToString(v) : "";
         }
 
         public void Dispose()

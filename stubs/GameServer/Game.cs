@@ -13,33 +13,17 @@ namespace GameServer
     /// 1 open, 2 recommended, 3 hot, 5 maintenance. full: logins answer status 6.</summary>
     public class ServerEntry
     {
-        public int serverId;
-        public string name;
-        public int status;
-        public string openTime;
+        public int serverId, status;
+        public string name, openTime;
         public bool full;
     }
 
-    /// <summary>The player as the client's Player reads it.</summary>
+    /// <summary>The player as the client's Player reads it (deityPower is the stamina cap, remainderDP the stamina).</summary>
     public class PlayerData
     {
-        public int playerId;
-        public string userId = "";
-        public string nickname = "";
-        public int level = 1;
-        public int currentExp;
-        public int soulPower = 20000;
-        public int soulStone = 300;
-        public int deityPower = 100;
-        public int remainderDP = 100;
-        public int soulForce = 100;
-        public int fightingPower;
-        public int headImg;
-        public int guide = 1;
-        public int lastForm;
-        public int activityStatus;
-        public int contribute;
-        public int reputation;
+        public int playerId, level = 1, currentExp, soulPower = 20000, soulStone = 300, deityPower = 100, remainderDP = 100,
+            soulForce = 100, fightingPower, headImg, guide = 1, lastForm, activityStatus, contribute, reputation;
+        public string userId = "", nickname = "";
     }
 
     public class Account
@@ -55,7 +39,7 @@ namespace GameServer
         public int CardTotal = 50, SutraTotal = 50;
         public DateTime FreeDrawAt;
         public int HasInvitee, HasNewFightReport, Shares;
-        public Dictionary<int, int> ActivityTimes = new Dictionary<int, int>();
+        public Dictionary<int, int> ActivityTimes = new Dictionary<int, int>(), ActivityUsed = new Dictionary<int, int>();
         public Dictionary<string, int> BanBest = new Dictionary<string, int>();
         public HashSet<string> BanDestroyed = new HashSet<string>();
     }
@@ -91,12 +75,7 @@ namespace GameServer
         private readonly DateTime openServerDate = DateTime.Today.AddDays(-7);
         private int nextPlayerId = 10001, nextItemId = 1, nextMailId = 1;
 
-        private class Ctx
-        {
-            public Session S;
-            public Account A;
-            public JsonObject B;
-        }
+        private class Ctx { public Session S; public Account A; public JsonObject B; }
 
         public Game(Server server, ConfigDb cfg)
         {
@@ -116,11 +95,11 @@ namespace GameServer
                 ["logic.mailHandler.getMail"] = c => Ok(new JsonArray(c.A.Mails.Select(m => (JsonNode)m.DeepClone()).ToArray())),
                 ["logic.mailHandler.checkMail"] = c => Ok(c.A.Mails.Count(m => (int)m["status"] == 0)),
                 ["chat.chatHandler.send"] = ChatSend,
-                ["logic.activityHandler.getActivityProcess"] = GetActivity,
-                ["logic.activityHandler.replyActivity"] = ReplyActivity,
-                ["logic.activityHandler.enterActivityInstance"] = EnterActivityInstance,
-                ["logic.activityHandler.buyActivityTimes"] = BuyActivityTimes,
-                ["logic.activityHandler.enterActivityMTZZ"] = EnterActivityMTZZ,
+                ["logic.activityHandler.getActivityProcess"] = Act(GetActivity),
+                ["logic.activityHandler.replyActivity"] = Act(ReplyActivity),
+                ["logic.activityHandler.enterActivityInstance"] = Act(EnterActivityInstance),
+                ["logic.activityHandler.buyActivityTimes"] = Act(BuyActivityTimes),
+                ["logic.activityHandler.enterActivityMTZZ"] = Act(EnterActivityMTZZ),
                 ["logic.activityHandler.settleAccountBan"] = SettleAccountBan,
                 ["logic.banHandler.destroyBan"] = DestroyBan,
                 ["logic.banHandler.recoverBan"] = RecoverBan,
@@ -290,7 +269,7 @@ namespace GameServer
             return Ok(new JsonObject { ["status"] = 1, ["player"] = ToNode(a.P), ["token"] = a.Token });
         }
 
-        private JsonArray ServerListJson()
+        internal JsonArray ServerListJson()
         {
             return new JsonArray(Servers.Select(e => (JsonNode)new JsonObject
             {
@@ -353,17 +332,14 @@ namespace GameServer
             return Ok(1);
         }
 
-        /// <summary>updateGuide {playerId, guideId}: stores the step; DeleteCard {status, cardId} names a card the step takes back.</summary>
+        /// <summary>updateGuide {playerId, guideId}: stores the step when guidedata has it (or it is -1, the guide's end).
+        /// DeleteCard {status 1 stored / 0 unknown step, cardId}: cardId 0, as no step of this guide takes a card back.</summary>
         private JsonNode UpdateGuide(Ctx c)
         {
             int guideId = I(c.B, "guideId");
-            if (guideId == 0 && c.B["guideId"] == null)
-            {
-                return Fail(500, "guideId missing", new JsonObject { ["status"] = 0, ["cardId"] = 0 });
-            }
-            c.A.P.guide = guideId;
-            int cardId = GuideTakesCard(c.A, guideId);
-            return Ok(new JsonObject { ["status"] = 1, ["cardId"] = cardId });
+            bool known = guideId == -1 || cfg.Row("guidedata", "guideId", guideId) != null;
+            if (known) c.A.P.guide = guideId;
+            return Ok(new JsonObject { ["status"] = known ? 1 : 0, ["cardId"] = 0 });
         }
 
         /// <summary>updateNickname {playerId, nickname, isCost}: PlayerreName {status 1 done / 2 not enough stones / 3 name taken, player}.</summary>
@@ -492,7 +468,7 @@ namespace GameServer
                         a.P.remainderDP = Math.Min(a.P.deityPower, a.P.remainderDP + (o == null ? 0 : I(o, "deityPower")));
                         break;
                     case "onSoulForce":
-                        a.P.soulForce += o == null ? 0 : I(o, "soulForce");
+                        a.P.soulForce = Math.Min(SoulForceMax(), a.P.soulForce + (o == null ? 0 : I(o, "soulForce")));
                         break;
                     case "onMail":
                         if (o == null) break;
@@ -518,9 +494,8 @@ namespace GameServer
         /// <summary>A mail as the client's Messages reads it; added to the mailbox and pushed (onMail) if the player is online.</summary>
         public JsonObject SendMail(string account, string title, string content)
         {
-            JsonObject mail = new JsonObject { ["title"] = title, ["content"] = content, ["sender"] = "系统" };
-            server.Push(account, "onMail", mail);
-            return mail;
+            server.Push(account, "onMail", new JsonObject { ["title"] = title, ["content"] = content, ["sender"] = "系统" });
+            lock (this) { return Find(account)?.Mails.LastOrDefault(); }
         }
 
         private static JsonObject NewMail(int id, string title, string content)

@@ -9,37 +9,39 @@ namespace GameServer
 {
     public partial class Game
     {
-        // Config tables that hold the items (see Resources/config.sql); each keyed by its symbol column.
-        private const string CardTable = "card", SutraTable = "sutra", PropTable = "props", FusionTable = "fusion", FormationTable = "formation";
-
-        private class Goods
+        /// <summary>The sutras (the config database has no sutra table: their base data comes with each sutra).
+        /// part: 1 weapon, 2 armor, 3 assist.</summary>
+        public static readonly JsonObject[] SutraCatalog =
         {
-            public string Kind;
-            public int Price;
-        }
+            new JsonObject { ["symbol"] = 6001, ["name"] = "青锋剑", ["quality"] = 2, ["part"] = 1, ["atk"] = 40, ["description"] = "青云山弟子的佩剑。", ["source"] = "新手礼包" },
+            new JsonObject { ["symbol"] = 6002, ["name"] = "玄武甲", ["quality"] = 2, ["part"] = 2, ["phyDef"] = 40, ["magicDef"] = 20, ["description"] = "以玄武背甲炼成的护甲。", ["source"] = "新手礼包" },
+            new JsonObject { ["symbol"] = 6003, ["name"] = "聚灵珠", ["quality"] = 3, ["part"] = 3, ["blood"] = 200, ["critRate"] = 2, ["description"] = "可聚天地灵气的宝珠。", ["source"] = "封印法宝" },
+        };
 
-        /// <summary>An account with a fresh player: empty nickname (the nickname step runs), guide 1, a few cards, sutras,
-        /// props, a pill and a fusion from the config database, a lineup and a formation, and a welcome mail.</summary>
+        private class Goods { public string Kind; public int Price; }
+
+        /// <summary>An account with a fresh player: empty nickname (the nickname step runs), guide 1, stamina and soul force
+        /// below their caps (the countdowns run), cards 101-103, sutras 6001-6002, props, a pill, a fusion, formation 1 with
+        /// a lineup (card 1 with the sword in slot 1, card 2 in slot 2), and a welcome mail.</summary>
         private Account NewAccount(string name, string platform)
         {
             Account a = new Account { Name = name, Platform = platform, Password = "" };
             a.P.playerId = nextPlayerId++;
             a.P.userId = name;
+            a.P.remainderDP = 80;
+            a.P.soulForce = 50;
             a.FreeDrawAt = DateTime.Now.AddMinutes(10);
             accounts[name] = a;
 
-            List<int> cards = Symbols(CardTable).Take(3).ToList();
-            List<int> sutras = Symbols(SutraTable).Take(2).ToList();
-            List<int> props = Symbols(PropTable).Take(2).ToList();
-            List<int> fusions = Symbols(FusionTable).Take(1).ToList();
-            foreach (int s in cards) AddCard(a, s, 1);
-            foreach (int s in sutras) AddSutra(a, s, 1);
-            foreach (int s in props) AddProp(a, s, 5);
-            foreach (int s in fusions) AddFusion(a, s, 3);
-            if (props.Count > 0) a.Pills.Add(new JsonObject { ["propsSymbol"] = props[0], ["slotNo"] = 1 });
+            foreach (int s in Symbols("cardbasedata").Take(3)) AddCard(a, s, 1);
+            foreach (JsonObject s in SutraCatalog.Take(2)) AddSutra(a, (int)s["symbol"], 1);
+            List<int> pills = cfg.Rows("prop", "type", 1).Select(r => ConfigDb.Int(r, "symbol")).OrderBy(x => x).ToList();
+            foreach (int s in pills.Take(2)) AddProp(a, s, 5);
+            foreach (int s in Symbols("prop").Where(x => !pills.Contains(x)).Take(1)) AddProp(a, s, 10);
+            foreach (int s in Symbols("fusion").Take(1)) AddFusion(a, s, 3);
+            if (pills.Count > 0) a.Pills.Add(new JsonObject { ["propsSymbol"] = pills[0], ["slotNo"] = 1 });
 
-            int form = Symbols(FormationTable).FirstOrDefault();
-            a.P.lastForm = form == 0 ? 1 : form;
+            a.P.lastForm = Symbols("formation").DefaultIfEmpty(1).First();
             a.Forms.Add(new JsonObject
             {
                 ["symbol"] = a.P.lastForm, ["type"] = 1, ["level"] = 1,
@@ -68,77 +70,69 @@ namespace GameServer
             return cfg.Rows(table).Select(r => ConfigDb.Int(r, "symbol")).Where(s => s > 0).OrderBy(s => s).ToList();
         }
 
+        /// <summary>What a goods symbol sells: a card (cardbasedata), a prop, a fusion fragment or a sutra; 10 stones a quality.</summary>
         private Goods FindGoods(int symbol)
         {
-            foreach ((string kind, string table) in new[] { ("cards", CardTable), ("sutras", SutraTable), ("props", PropTable), ("fusions", FusionTable) })
+            foreach ((string kind, string table) in new[] { ("cards", "cardbasedata"), ("props", "prop"), ("fusions", "fusion") })
             {
                 Dictionary<string, object> row = cfg.Row(table, "symbol", symbol);
-                if (row != null)
-                {
-                    int price = ConfigDb.Int(row, "price");
-                    return new Goods { Kind = kind, Price = price > 0 ? price : 10 * Math.Max(1, ConfigDb.Int(row, "quality")) };
-                }
+                if (row != null) return new Goods { Kind = kind, Price = 10 * Math.Max(1, ConfigDb.Int(row, "quality")) };
             }
-            return null;
+            JsonObject sutra = SutraCatalog.FirstOrDefault(x => (int)x["symbol"] == symbol);
+            return sutra == null ? null : new Goods { Kind = "sutras", Price = 10 * (int)sutra["quality"] };
         }
 
-        /// <summary>A new card in the bag (the client's Card): config stats grown by level.</summary>
+        /// <summary>A new card in the bag (the client's Card): name, quality, vocation and skills from cardbasedata and skill;
+        /// stats grow with quality and level; mark (the art) is the symbol.</summary>
         private JsonObject AddCard(Account a, int symbol, int level)
         {
-            Dictionary<string, object> r = cfg.Row(CardTable, "symbol", symbol);
+            Dictionary<string, object> r = cfg.Row("cardbasedata", "symbol", symbol);
+            Dictionary<string, object> normal = cfg.Row("skill", "symbol", ConfigDb.Int(r, "normalSkill"));
+            Dictionary<string, object> major = cfg.Row("skill", "symbol", ConfigDb.Int(r, "majorSkill"));
+            int q = ConfigDb.Int(r, "quality", 1);
             double grow = 1 + 0.1 * (level - 1);
             JsonObject card = new JsonObject
             {
-                ["cardId"] = nextItemId++, ["symbol"] = symbol, ["name"] = ConfigDb.Str(r, "name"), ["level"] = level,
-                ["quality"] = ConfigDb.Int(r, "quality", 1), ["vocation"] = ConfigDb.Int(r, "vocation", 1),
-                ["blood"] = (int)(ConfigDb.Int(r, "blood", 100) * grow), ["atk"] = (int)(ConfigDb.Int(r, "atk", 20) * grow),
-                ["phyDef"] = (int)(ConfigDb.Int(r, "phyDef", 10) * grow), ["magicDef"] = (int)(ConfigDb.Int(r, "magicDef", 10) * grow),
-                ["critRate"] = ConfigDb.Dbl(r, "critRate"), ["critMultiple"] = ConfigDb.Int(r, "critMultiple"),
-                ["opposeCrit"] = ConfigDb.Int(r, "opposeCrit"), ["source"] = ConfigDb.Str(r, "source"),
-                ["normalSkillName"] = ConfigDb.Str(r, "normalSkillName"), ["normalSkillDescription"] = ConfigDb.Str(r, "normalSkillDescription"),
-                ["majorSkillName"] = ConfigDb.Str(r, "majorSkillName"), ["majorSkillDescription"] = ConfigDb.Str(r, "majorSkillDescription"),
-                ["specialSkill"] = ConfigDb.Int(r, "specialSkill"), ["mark"] = ConfigDb.Int(r, "mark", symbol), ["isInBattleArray"] = 0
+                ["cardId"] = nextItemId++, ["symbol"] = symbol, ["mark"] = symbol, ["name"] = ConfigDb.Str(r, "name"), ["level"] = level,
+                ["quality"] = q, ["vocation"] = ConfigDb.Int(r, "vocation", 1), ["source"] = ConfigDb.Str(r, "source"),
+                ["blood"] = (int)((300 + 100 * q) * grow), ["atk"] = (int)((40 + 20 * q) * grow),
+                ["phyDef"] = (int)((20 + 10 * q) * grow), ["magicDef"] = (int)((20 + 10 * q) * grow),
+                ["critRate"] = (double)q, ["critMultiple"] = 150, ["opposeCrit"] = 2 * q,
+                ["normalSkillName"] = ConfigDb.Str(normal, "name"), ["normalSkillDescription"] = ConfigDb.Str(normal, "description"),
+                ["majorSkillName"] = ConfigDb.Str(major, "name"), ["majorSkillDescription"] = ConfigDb.Str(major, "description"),
+                ["specialSkill"] = ConfigDb.Int(r, "specialSkill"), ["isInBattleArray"] = 0
             };
             a.Cards.Add(card);
             a.CardHistory.Add(symbol);
             return card;
         }
 
-        /// <summary>A new sutra in the bag (the client's Sutra); part lists the slots it fits (1 weapon, 2 armor, 3 assist).</summary>
+        /// <summary>A new sutra in the bag (the client's Sutra, with its SutraBaseData) from SutraCatalog; stats grow with level.</summary>
         private JsonObject AddSutra(Account a, int symbol, int level)
         {
-            Dictionary<string, object> r = cfg.Row(SutraTable, "symbol", symbol);
-            int type = ConfigDb.Int(r, "type", ConfigDb.Int(r, "part", 1));
+            JsonObject d = SutraCatalog.First(x => (int)x["symbol"] == symbol);
+            int Stat(string k) => d[k] == null ? 0 : (int)d[k] * (9 + level) / 10;
             JsonObject sutra = new JsonObject
             {
-                ["sutraId"] = nextItemId++, ["symbol"] = symbol, ["name"] = ConfigDb.Str(r, "name"), ["level"] = level,
-                ["quality"] = ConfigDb.Int(r, "quality", 1), ["type"] = type, ["part"] = new JsonArray((JsonNode)type),
-                ["blood"] = ConfigDb.Int(r, "blood"), ["atk"] = ConfigDb.Int(r, "atk"), ["phyDef"] = ConfigDb.Int(r, "phyDef"),
-                ["magicDef"] = ConfigDb.Int(r, "magicDef"), ["critRate"] = ConfigDb.Dbl(r, "critRate"),
-                ["critMultiple"] = ConfigDb.Int(r, "critMultiple"), ["opposeCrit"] = ConfigDb.Int(r, "opposeCrit"),
-                ["isInBattleArray"] = false,
-                ["SutraBaseData"] = new JsonObject
-                {
-                    ["name"] = ConfigDb.Str(r, "name"), ["source"] = ConfigDb.Str(r, "source"), ["description"] = ConfigDb.Str(r, "description")
-                }
+                ["sutraId"] = nextItemId++, ["symbol"] = symbol, ["name"] = (string)d["name"], ["level"] = level,
+                ["quality"] = (int)d["quality"], ["part"] = new JsonArray((JsonNode)(int)d["part"]),
+                ["blood"] = Stat("blood"), ["atk"] = Stat("atk"), ["phyDef"] = Stat("phyDef"), ["magicDef"] = Stat("magicDef"),
+                ["critRate"] = (double)Stat("critRate"), ["critMultiple"] = 0, ["opposeCrit"] = 0, ["isInBattleArray"] = false,
+                ["source"] = (string)d["source"], ["description"] = (string)d["description"],
+                ["SutraBaseData"] = new JsonObject { ["name"] = (string)d["name"], ["source"] = (string)d["source"], ["description"] = (string)d["description"] }
             };
             a.Sutras.Add(sutra);
             a.SutraHistory.Add(symbol);
             return sutra;
         }
 
-        /// <summary>Adds count of a prop (one bag entry per symbol); returns the entry.</summary>
+        /// <summary>Adds count of a prop (one bag entry per symbol, the client's PropData); returns the entry.</summary>
         private JsonObject AddProp(Account a, int symbol, int count)
         {
             JsonObject prop = a.Props.FirstOrDefault(p => (int)p["symbol"] == symbol);
             if (prop == null)
             {
-                Dictionary<string, object> r = cfg.Row(PropTable, "symbol", symbol);
-                prop = new JsonObject
-                {
-                    ["symbol"] = symbol, ["name"] = ConfigDb.Str(r, "name"), ["quality"] = ConfigDb.Int(r, "quality", 1),
-                    ["type"] = ConfigDb.Int(r, "type"), ["count"] = 0
-                };
+                prop = new JsonObject { ["symbol"] = symbol, ["count"] = 0 };
                 a.Props.Add(prop);
             }
             prop["count"] = (int)prop["count"] + count;
@@ -157,17 +151,11 @@ namespace GameServer
             return f;
         }
 
-        /// <summary>The guide step that ends the tutorial fight takes back a lent card: a guide row naming a card
-        /// symbol in deleteCard (if the config has that column) removes the player's first card of that symbol.</summary>
-        private int GuideTakesCard(Account a, int guideId)
+        /// <summary>The soul-force cap: constant 9 of the config database (100 without it).</summary>
+        private int SoulForceMax()
         {
-            int symbol = ConfigDb.Int(cfg.Row("guide", "guideId", guideId), "deleteCard");
-            JsonObject card = symbol > 0 ? a.Cards.FirstOrDefault(c => (int)c["symbol"] == symbol) : null;
-            if (card == null) return 0;
-            int cardId = (int)card["cardId"];
-            a.Cards.Remove(card);
-            foreach (JsonObject item in a.Lineup.Where(i => (int)i["cardId"] == cardId)) item["cardId"] = 0;
-            return cardId;
+            string v = ConfigDb.Str(cfg.Row("constants", "ID", 9), "fieldValue").Split('_')[0];
+            return int.TryParse(v, out int max) ? max : 100;
         }
 
         private void UpdateFightPower(Account a)
@@ -192,18 +180,20 @@ namespace GameServer
             new ActivityDef { id = 3, type = 3, times = 2, minLevel = 1, name = "封印法宝", description = "破除封印，领取法宝礼包" },
         };
 
-        private ActivityDef Activity(Ctx c, out int left)
+        /// <summary>Runs an activity route with the activity named by activityId and its times left (code 500 for an unknown id).</summary>
+        private Func<Ctx, JsonNode> Act(Func<Ctx, ActivityDef, int, JsonNode> route)
         {
-            ActivityDef d = activities.Find(x => x.id == I(c.B, "activityId"));
-            left = d == null ? 0 : c.A.ActivityTimes.TryGetValue(d.id, out int t) ? t : d.times;
-            return d;
+            return c =>
+            {
+                ActivityDef d = activities.Find(x => x.id == I(c.B, "activityId"));
+                if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
+                return route(c, d, c.A.ActivityTimes.TryGetValue(d.id, out int t) ? t : d.times);
+            };
         }
 
         /// <summary>getActivityProcess {playerId, activityId}: ActivityData with the times left.</summary>
-        private JsonNode GetActivity(Ctx c)
+        private JsonNode GetActivity(Ctx c, ActivityDef d, int left)
         {
-            ActivityDef d = Activity(c, out int left);
-            if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
             return Ok(new JsonObject
             {
                 ["type"] = d.type, ["name"] = d.name, ["description"] = d.description, ["times"] = left, ["minLevel"] = d.minLevel
@@ -212,10 +202,8 @@ namespace GameServer
 
         /// <summary>replyActivity {playerId, activityId, replyCode}: replyCode 1 takes the gift (10 stones a level, one time used),
         /// any other code declines. ActivityGiveStoneGet {getStone, soulStone, times}.</summary>
-        private JsonNode ReplyActivity(Ctx c)
+        private JsonNode ReplyActivity(Ctx c, ActivityDef d, int left)
         {
-            ActivityDef d = Activity(c, out int left);
-            if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
             int gain = 0;
             if (I(c.B, "replyCode") == 1)
             {
@@ -228,10 +216,8 @@ namespace GameServer
         }
 
         /// <summary>enterActivityInstance {playerId, activityId, instanceSymbol}: PressInstanceData for that stage.</summary>
-        private JsonNode EnterActivityInstance(Ctx c)
+        private JsonNode EnterActivityInstance(Ctx c, ActivityDef d, int left)
         {
-            ActivityDef d = Activity(c, out int left);
-            if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
             int symbol = I(c.B, "instanceSymbol");
             return Ok(new JsonObject
             {
@@ -241,10 +227,8 @@ namespace GameServer
         }
 
         /// <summary>buyActivityTimes {playerId, activityId}: one more time for ActivityTimesCost stones; BuyActivityNumData {soulStone, times}.</summary>
-        private JsonNode BuyActivityTimes(Ctx c)
+        private JsonNode BuyActivityTimes(Ctx c, ActivityDef d, int left)
         {
-            ActivityDef d = Activity(c, out int left);
-            if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
             if (c.A.P.soulStone < ActivityTimesCost)
             {
                 return Fail(500, "not enough soul stones", new JsonObject { ["soulStone"] = c.A.P.soulStone, ["times"] = left });
@@ -256,13 +240,11 @@ namespace GameServer
 
         /// <summary>enterActivityMTZZ {playerId, activityId}: uses a time; every third try is a false alarm, the others
         /// pick up 100 soul power a level. MTZZResultData {wallet {pickUpSoulPower, soulPower}} or {falseAlarm {dialog}}.</summary>
-        private JsonNode EnterActivityMTZZ(Ctx c)
+        private JsonNode EnterActivityMTZZ(Ctx c, ActivityDef d, int left)
         {
-            ActivityDef d = Activity(c, out int left);
-            if (d == null) return Fail(500, "no activity " + I(c.B, "activityId"));
             if (left <= 0) return Fail(500, "no times left");
             c.A.ActivityTimes[d.id] = --left;
-            int used = d.times - left;
+            int used = c.A.ActivityUsed[d.id] = c.A.ActivityUsed.GetValueOrDefault(d.id) + 1;
             if (used % 3 == 0)
             {
                 return Ok(new JsonObject { ["falseAlarm"] = new JsonObject { ["dialog"] = "虚惊一场，什么也没有发现。" } });
@@ -318,17 +300,13 @@ namespace GameServer
             return Ok(c.A.BanDestroyed.Add(BanKey(c.B)) ? 1 : 0);
         }
 
-        /// <summary>recoverBan {playerId, areaSymbol, minGameSymbol}: a destroyed seal gives its sutra (the first config sutra
-        /// of the stage's rank) and is set again. GiftStatusData {status 1 given / 0 nothing to recover, sutras}.</summary>
+        /// <summary>recoverBan {playerId, areaSymbol, minGameSymbol}: a destroyed seal gives the sutra it held (the assist
+        /// sutra 6003) and is set again. GiftStatusData {status 1 given / 0 nothing to recover, sutras}.</summary>
         private JsonNode RecoverBan(Ctx c)
         {
             JsonArray got = new JsonArray();
             int status = c.A.BanDestroyed.Remove(BanKey(c.B)) ? 1 : 0;
-            if (status == 1)
-            {
-                List<int> sutras = Symbols(SutraTable);
-                if (sutras.Count > 0) got.Add(AddSutra(c.A, sutras[Math.Abs(I(c.B, "minGameSymbol")) % sutras.Count], 1).DeepClone());
-            }
+            if (status == 1) got.Add(AddSutra(c.A, (int)SutraCatalog[SutraCatalog.Length - 1]["symbol"], 1).DeepClone());
             return Ok(new JsonObject { ["status"] = status, ["sutras"] = got });
         }
     }

@@ -85,7 +85,7 @@ namespace GameServer
         /// </summary>
         public bool Push(string account, string route, object body)
         {
-            JsonNode node = body as JsonNode ?? (body is string str ? JsonNode.Parse(str) : Game.ToNode(body));
+            JsonNode node = body is JsonNode n ? n.DeepClone() : body is string str ? JsonNode.Parse(str) : Game.ToNode(body);
             if (!(node is JsonObject o && o.ContainsKey("code")))
             {
                 node = new JsonObject { ["code"] = 200, ["data"] = node };
@@ -242,7 +242,7 @@ namespace GameServer
             string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             try
             {
-                if (path == "/update")
+                if (path == "/update" || path == "/download")
                 {
                     Reply(ctx, 200, "application/json", Encoding.UTF8.GetBytes(UpdateList().ToJsonString(Game.Json)));
                 }
@@ -279,21 +279,13 @@ namespace GameServer
         /// <summary>The update list: server list, the resource list (the packed config database) and the hosts.</summary>
         public JsonObject UpdateList()
         {
-            JsonArray servers = new JsonArray();
-            foreach (ServerEntry e in Game.Servers)
-            {
-                servers.Add(new JsonObject
-                {
-                    ["serverId"] = e.serverId, ["name"] = e.name, ["status"] = e.status, ["openTime"] = e.openTime
-                });
-            }
             return new JsonObject
             {
                 ["code"] = 200,
                 ["version"] = Game.Version,
                 ["updateurl"] = BaseUrl + "update",
                 ["gate"] = new JsonObject { ["host"] = Host, ["port"] = GatePort },
-                ["servers"] = servers,
+                ["servers"] = Game.ServerListJson(),
                 ["resources"] = new JsonArray
                 {
                     new JsonObject
