@@ -370,6 +370,7 @@ namespace GameServer
             };
         }
 
+        /// <summary>getShareScore {playerId}: the first share pays 20 stones, later ones nothing: {reward, soulStone, shares}.</summary>
         private JsonNode ShareScore(Ctx c)
         {
             int reward = c.A.Shares == 0 ? 20 : 0;
