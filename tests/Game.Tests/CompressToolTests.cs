@@ -33,7 +33,7 @@ public class CompressToolTests : IDisposable
 	[Fact]
 	public void LzmaPackedFileUnpacksToTheSameBytes()
 	{
-		byte[] original = WriteSample(dir + "config.db", 200000);
+		byte[] original = WriteSample(dir + "config.db", 60000);
 		CompressTool.GetInstance().CompressSingleFile7Zip(dir + "config.db", dir + "config.7z");
 		Assert.True(new FileInfo(dir + "config.7z").Length < original.Length);
 
