@@ -35,6 +35,8 @@ public static class GameHost
         GlobalConfig.gateHost = "127.0.0.1";
         GlobalConfig.gatePort = gatePort;
         if (loginPlatform.HasValue) GlobalConfig.loginPlatform = loginPlatform.Value;
+        StoreSdk.store = () => GlobalConfig.loginPlatform;   // the phone's store build is the game's platform
+        StoreSdk.Install();
         UnityPlayer.sceneNames = new List<string>(Scenes.Keys);
         UnityPlayer.sceneHook = BuildScene;
     }

@@ -1,7 +1,9 @@
 // The start: does what the Unity player does for this game. Sets the data paths and the scene table
 // (GameHost), loads the boot scene, then runs a frame every 50 ms while typed commands come in on
-// standard input (click NAME, type NAME TEXT, press NAME, drag NAME DX DY, key KEY, wait SECONDS, show, quit).
-// Usage: Example [--http PORT] [--gate PORT] [--platform N] [--data DIR] [--resources DIR]
+// standard input (click NAME, type NAME TEXT, press NAME, drag NAME DX DY, key KEY, wait SECONDS, show, quit;
+// sdk METHOD [TEXT]: the store SDK calls METHOD on the adapter, as its native side does).
+// Usage: Example [--http PORT] [--gate PORT] [--platform N] [--account NAME] [--data DIR] [--resources DIR]
+// (--platform: a store's PlatformType number; --account: the store account its sign-in answers with.)
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -26,6 +28,7 @@ public static class Program
                 case "--http": http = int.Parse(args[i + 1]); break;
                 case "--gate": gate = int.Parse(args[i + 1]); break;
                 case "--platform": platform = int.Parse(args[i + 1]); break;
+                case "--account": StoreSdk.account = args[i + 1]; break;
                 case "--data": data = args[i + 1]; break;
                 case "--resources": resources = args[i + 1]; break;
                 default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
@@ -56,6 +59,11 @@ public static class Program
                 // The network answers in real time, so a wait runs real-time frames too.
                 if (w[0] == "wait" && w.Length == 2 && float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
                     waitUntil = clock.ElapsedMilliseconds + (long)(seconds * 1000);
+                else if (w[0] == "sdk" && w.Length == 2)
+                {
+                    string[] m = w[1].Trim().Split(' ', 2);
+                    StoreSdk.Send(m[0], m.Length > 1 ? m[1] : "");
+                }
                 else
                 {
                     string output = UnityPlayer.Command(line);

@@ -22,7 +22,29 @@ public class LoginManagerController : MonoBehaviour
         if (current == null)
         {
             ShowLoginAccess();
+            StartStoreSdk();
         }
+    }
+
+    /// <summary>
+    /// Store builds: the store SDK starts, then signs the player in; its answer (SDKLoginCallBack)
+    /// keeps the store's user and token in MyApp for Access to send (SDKLoginGame).
+    /// </summary>
+    private void StartStoreSdk()
+    {
+        BaseSDKPlatform sdk = SDKPlatformFactory.GetInstance().GetSDKPlatform();
+        if (sdk == null)
+        {
+            return;
+        }
+        sdk.initFinishCallBack = delegate(bool isSuc)
+        {
+            if (isSuc)
+            {
+                sdk.SDKLogin();
+            }
+        };
+        sdk.SDKInit();
     }
 
     private void ShowLoginAccess()

@@ -29,6 +29,7 @@ namespace GameServer
     public class Account
     {
         public string Name, Password, Platform = "", Token = "", Device = "";
+        public JsonObject StoreLogin;   // the last store login request (a store form's fields as sent)
         public bool Blocked;
         public PlayerData P = new PlayerData();
         public List<JsonObject> Cards = new List<JsonObject>(), Sutras = new List<JsonObject>(), Props = new List<JsonObject>(),
@@ -217,9 +218,10 @@ namespace GameServer
 
         /// <summary>
         /// connector.entryHandler.enter. Status: 0 no user name, 1 success (player, token), 2 wrong password,
-        /// 3 unknown account, 4 blocked account, 5 server not open / store login without token, 6 server full.
+        /// 3 unknown account, 4 blocked account, 5 server not open / store login with no token nor user, 6 server full.
         /// Account form: userName, password, mid, token, serverId. Store forms: loginType, serverId, token or sid,
-        /// optional userName; the account (loginType:userName, or loginType:token) is made on first use.
+        /// userName (MiGu sends it with an empty token); the account (loginType:userName, or loginType:token) is
+        /// made on first use.
         /// </summary>
         private JsonNode Enter(Session s, JsonObject b)
         {
@@ -240,7 +242,7 @@ namespace GameServer
                 a = Find(user);
                 status = user.Length == 0 ? 0 : a == null ? 3 : a.Blocked ? 4 : a.Password != (S(b, "password") ?? "") ? 2 : srv.full ? 6 : 1;
             }
-            else if (token.Length == 0)
+            else if (token.Length == 0 && user.Length == 0)
             {
                 a = null;
                 status = 5;
@@ -250,6 +252,7 @@ namespace GameServer
                 string key = loginType + ":" + (user.Length > 0 ? user : token);
                 a = Find(key) ?? NewAccount(key, loginType);
                 a.Token = token;
+                a.StoreLogin = (JsonObject)b.DeepClone();
                 status = a.Blocked ? 4 : srv.full ? 6 : 1;
             }
             if (status != 1)

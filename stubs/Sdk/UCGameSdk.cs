@@ -31,8 +31,8 @@ public static class UCConfig
 
 public static class UCGameSdk
 {
-    // Host hook: gets each call's name and arguments after it is printed (e.g. to answer login through
-    // UCSDKPlatform's callbacks).
+    // Host hook: gets each call's name and arguments after it is printed; StoreSdk answers init, login and pay
+    // through UCSDKPlatform's callbacks.
     public static Action<string, object[]> onCall;
 
     public static void setLogLevel(int logLevel) { Call("setLogLevel", logLevel); }
