@@ -34,6 +34,7 @@ public static class GameHost
         GlobalConfig.updateurl = "http://" + local + "/update";
         GlobalConfig.gateHost = "127.0.0.1";
         GlobalConfig.gatePort = gatePort;
+        Pomelo.DotNetClient.PomeloClient.hostMap["192.168.1.244:6010"] = "127.0.0.1:" + gatePort;  // ServerConnection's Pomelo example
         if (loginPlatform.HasValue) GlobalConfig.loginPlatform = loginPlatform.Value;
         UnityPlayer.sceneNames = new List<string>(Scenes.Keys);
         UnityPlayer.sceneHook = BuildScene;

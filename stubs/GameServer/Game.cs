@@ -103,6 +103,7 @@ namespace GameServer
                 ["logic.activityHandler.settleAccountBan"] = SettleAccountBan,
                 ["logic.banHandler.destroyBan"] = DestroyBan,
                 ["logic.banHandler.recoverBan"] = RecoverBan,
+                ["logic.taskHandler.soulStoneExchangePower"] = MidasTouch,
             };
         }
 
@@ -111,6 +112,14 @@ namespace GameServer
         public static JsonObject Ok(JsonNode data)
         {
             return new JsonObject { ["code"] = 200, ["data"] = data };
+        }
+
+        /// <summary>An answer with a msg beside the code, as enter's (ServerConnection's Pomelo example reads it).</summary>
+        public static JsonObject Ok(JsonNode data, string msg)
+        {
+            JsonObject o = Ok(data);
+            o["msg"] = msg;
+            return o;
         }
 
         public static JsonObject Fail(int code, string msg, JsonNode data = null)
@@ -254,7 +263,7 @@ namespace GameServer
             }
             if (status != 1)
             {
-                return Ok(new JsonObject { ["status"] = status, ["player"] = null, ["token"] = "" });
+                return Ok(new JsonObject { ["status"] = status, ["player"] = null, ["token"] = "" }, "status " + status);
             }
             // A second login of the same account: the first connection is told and loses the account.
             foreach (Session old in server.SessionsOf(a.Name))
@@ -266,7 +275,7 @@ namespace GameServer
             s.Account = a.Name;
             if (a.Token.Length == 0 || loginType.Length == 0) a.Token = Guid.NewGuid().ToString("N");
             Server.Log("login " + a.Name + " player " + a.P.playerId + " on server " + srv.serverId);
-            return Ok(new JsonObject { ["status"] = 1, ["player"] = ToNode(a.P), ["token"] = a.Token });
+            return Ok(new JsonObject { ["status"] = 1, ["player"] = ToNode(a.P), ["token"] = a.Token }, "status 1");
         }
 
         internal JsonArray ServerListJson()

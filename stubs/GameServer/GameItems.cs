@@ -1,5 +1,5 @@
 // Game server stand-in: new players and their starting kit, bag items built from the config database,
-// and the activity and ban-stage routes (ActivityDataReq, BanDataReq).
+// the activity and ban-stage routes (ActivityDataReq, BanDataReq) and the Midas touch.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -308,6 +308,33 @@ namespace GameServer
             int status = c.A.BanDestroyed.Remove(BanKey(c.B)) ? 1 : 0;
             if (status == 1) got.Add(AddSutra(c.A, (int)SutraCatalog[SutraCatalog.Length - 1]["symbol"], 1).DeepClone());
             return Ok(new JsonObject { ["status"] = status, ["sutras"] = got });
+        }
+
+        // ---------- Midas touch (CGNetConst.ROUTE_MIDAS_TOUCH) ----------
+
+        public int MidasTimes = 10;
+        private readonly Dictionary<string, int> midasUsed = new Dictionary<string, int>();
+
+        /// <summary>soulStoneExchangePower {playerId}: the n-th exchange costs 10·n stones and gives 1000 soul power a level,
+        /// doubled (a strike) on every third. {getSoulPower, multiple, soulPower, soulStone, times (left), maxTimes};
+        /// code 500 when the stones or the times run out.</summary>
+        private JsonNode MidasTouch(Ctx c)
+        {
+            int used = midasUsed.GetValueOrDefault(c.A.Name);
+            int cost = 10 * (used + 1);
+            JsonObject state = new JsonObject { ["soulStone"] = c.A.P.soulStone, ["times"] = MidasTimes - used, ["maxTimes"] = MidasTimes };
+            if (used >= MidasTimes) return Fail(500, "no times left", state);
+            if (c.A.P.soulStone < cost) return Fail(500, "not enough soul stones", state);
+            midasUsed[c.A.Name] = ++used;
+            int multiple = used % 3 == 0 ? 2 : 1;
+            int gain = 1000 * c.A.P.level * multiple;
+            c.A.P.soulStone -= cost;
+            c.A.P.soulPower += gain;
+            return Ok(new JsonObject
+            {
+                ["getSoulPower"] = gain, ["multiple"] = multiple, ["soulPower"] = c.A.P.soulPower, ["soulStone"] = c.A.P.soulStone,
+                ["times"] = MidasTimes - used, ["maxTimes"] = MidasTimes
+            });
         }
     }
 }

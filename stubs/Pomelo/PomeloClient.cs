@@ -1,6 +1,7 @@
 // Stand-in for the Pomelo .NET client (Pomelo.DotNetClient.PomeloClient). Real TCP to host:port with one JSON
 // object a line (UTF-8, '\n'): requests {"id":n,"route":"...","body":{...}}, replies {"id":n,"body":{...}},
-// pushes {"route":"onXxx","body":{...}}, notifies {"route":"...","body":{...}}.
+// pushes {"route":"onXxx","body":{...}}, notifies {"route":"...","body":{...}}. PomeloClient.hostMap points the
+// game's fixed hosts at local servers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +16,9 @@ namespace Pomelo.DotNetClient
     public class PomeloClient
     {
         private const int ConnectTimeoutMs = 10000;
+
+        /// <summary>"host:port" (or host) -> "127.0.0.1:port": where a client made for that address connects.</summary>
+        public static Dictionary<string, string> hostMap = new Dictionary<string, string>();
 
         private readonly string host;
         private readonly int port;
@@ -33,6 +37,13 @@ namespace Pomelo.DotNetClient
 
         public PomeloClient(string host, int port)
         {
+            string mapped;
+            if (hostMap.TryGetValue(host + ":" + port, out mapped) || hostMap.TryGetValue(host, out mapped))
+            {
+                int colon = mapped.LastIndexOf(':');
+                host = mapped.Substring(0, colon);
+                port = int.Parse(mapped.Substring(colon + 1));
+            }
             this.host = host;
             this.port = port;
         }

@@ -36,6 +36,7 @@ namespace UnityEngine
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         internal Material() { }
         public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
+        public float GetFloat(string propertyName) { float v; return floats.TryGetValue(propertyName, out v) ? v : 0; }
         /// <summary>The stand-in shader has every property.</summary>
         public bool HasProperty(string propertyName) { return true; }
     }

@@ -48,8 +48,8 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get { return 960; } }
-        public static int height { get { return 640; } }
+        public static int width { get { return UnityPlayer.screenWidth; } }
+        public static int height { get { return UnityPlayer.screenHeight; } }
         public static int sleepTimeout { get; set; }
     }
 

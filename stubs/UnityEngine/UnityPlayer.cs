@@ -18,6 +18,8 @@ namespace UnityEngine
         public static List<string> sceneNames = new List<string>();
         /// <summary>Set by Application.Quit and the "quit" command.</summary>
         public static bool quitRequested;
+        /// <summary>The phone's screen in pixels (Screen.width/height); Reset puts back 960x640.</summary>
+        public static int screenWidth = 960, screenHeight = 640;
 
         /// <summary>Loads a level now (as Application.LoadLevel does at the end of a frame).</summary>
         public static void LoadScene(string name) { Engine.LoadLevelNow(name); }
@@ -42,6 +44,8 @@ namespace UnityEngine
             Application.loadedLevelName = "";
             UICamera.currentTouch = new UICamera.MouseOrTouch();
             quitRequested = false;
+            screenWidth = 960;
+            screenHeight = 640;
         }
 
         /// <summary>Runs one typed command, then one frame. Returns text to print ("" for most commands).</summary>
