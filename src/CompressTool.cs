@@ -51,10 +51,9 @@ public class CompressTool {
             return;
         }
         
-        int aByte = srcStream.ReadByte();
-        for (long i = 0; i < totalSize && aByte != -1; ++i) {
+        int aByte;
+        for (long i = 0; i < totalSize && (aByte = srcStream.ReadByte()) != -1; ++i) {
             desStream.WriteByte(Convert.ToByte(aByte));
-            aByte = srcStream.ReadByte();
 
         }
     }
@@ -472,7 +471,7 @@ public class CompressTool {
         GLogger.Log("dbg test CompressGZip " + fileName);
      
         System.IO.FileStream fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
-        using (FileStream fs = File.Create(fileName + ".gz"))
+        using (MemoryStream fs = new MemoryStream())
         {
             using (System.IO.Compression.GZipStream compressStream =
           new System.IO.Compression.GZipStream(fs, System.IO.Compression.CompressionMode.Compress))
@@ -484,6 +483,9 @@ public class CompressTool {
                          fileName, fileStream.Length.ToString(), fs.Length.ToString()));
 
             }
+            byte[] packed = fs.ToArray();
+            WriteCompressInfo(output, fileName, packed.Length);
+            output.Write(packed, 0, packed.Length);
         }
         fileStream.Close();
     }
@@ -523,7 +525,7 @@ public class CompressTool {
         FileStream outputFileStream = new FileStream(GetEntryPath(DirPath, nameConvey), FileMode.Create);
 
         GZipStream decompressStream = new GZipStream(memoryStream, CompressionMode.Decompress);
-        CopyStreamPartly(outputFileStream, decompressStream, length);
+        CopyStream(outputFileStream, decompressStream);
 
         decompressStream.Close();
         memoryStream.Close();

@@ -60,6 +60,22 @@ public class CompressToolTests : IDisposable
 	}
 
 	[Fact]
+	public void GZipPackOfAFolderUnpacksEveryFileWithItsExtension()
+	{
+		Directory.CreateDirectory(dir + "in/");
+		byte[] first = WriteSample(dir + "in/a.db", 3000);
+		byte[] second = WriteSample(dir + "in/b.db", 5000);
+		File.WriteAllText(dir + "in/skip.txt", "not packed");
+
+		CompressTool.GetInstance().CompressFilesGZip(dir + "in", "db", dir + "all.gz");
+		CompressTool.GetInstance().DecompressFilesGZip(dir + "out/", dir + "all.gz");
+
+		Assert.Equal(first, File.ReadAllBytes(dir + "out/a.db"));
+		Assert.Equal(second, File.ReadAllBytes(dir + "out/b.db"));
+		Assert.False(File.Exists(dir + "out/skip.txt"));
+	}
+
+	[Fact]
 	public void AesEncodedFileDecodesToTheSameBytes()
 	{
 		byte[] original = WriteSample(dir + "plain.db", 4100);
