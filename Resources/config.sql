@@ -289,3 +289,21 @@ CREATE TABLE constants (
 );
 INSERT INTO constants (ID, fieldValue, fileldValueType) VALUES
     (9, '100', 1);
+
+-- The 招仙令 (PropDataManager.PROP_TYPE_ZHAOXIANLING, type 6): owning one lights the draw and
+-- market badges.
+INSERT INTO prop (symbol, name, type, typeValue, quality, description, attrKey, attrValue) VALUES
+    (4001, '招仙令', 6, 0, 3, '可在商店招募一位仙人。', '', '');
+
+-- Functions opened by level (FunctionLevel, read by FunctionOpenMngr): openFunc is an
+-- OpenFunConstant id (1 card evolution, 3 sign-in, 11 lineup).
+CREATE TABLE functionlevel (
+    symbol INTEGER PRIMARY KEY,
+    openFunc INTEGER NOT NULL DEFAULT 0,
+    openLevel INTEGER NOT NULL DEFAULT 0,
+    description TEXT NOT NULL DEFAULT ''
+);
+INSERT INTO functionlevel (symbol, openFunc, openLevel, description) VALUES
+    (1, 1, 1, '仙人进化'),
+    (2, 11, 1, '布阵'),
+    (3, 3, 2, '每日签到');

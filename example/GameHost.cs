@@ -18,7 +18,7 @@ public static class GameHost
     {
         { BootScene, new[] { "Scene/Login" } },          // SQLiteDataInit, ResourceUpdate, LoginManagerController
         { "loading", new[] { "Scene/loading" } },        // loadingManager
-        { SceneSwitch.HOME_SCENE, new string[0] },
+        { SceneSwitch.HOME_SCENE, new[] { "Scene/Home" } },      // the home button bar and its badges
         { SceneSwitch.EMPTY_SCENE, new[] { "Scene/Empty" } },  // OnlyShowGuideController
     };
 

@@ -35,6 +35,7 @@ public class BattleArrayDonwPool : MonoBehaviour
     }
     public void Recover()
     {
+        if (battleDownPool == null) return;
         battleDownPool.RecovereObj(transform.gameObject);
     }
 

@@ -34,6 +34,7 @@ namespace GameServer
         public List<JsonObject> Cards = new List<JsonObject>(), Sutras = new List<JsonObject>(), Props = new List<JsonObject>(),
             Fusions = new List<JsonObject>(), Pills = new List<JsonObject>(), Mails = new List<JsonObject>(),
             Lineup = new List<JsonObject>(), Forms = new List<JsonObject>();
+        public List<int> SpriteSkills = new List<int>();
         public Dictionary<int, int>[] Bought = { new Dictionary<int, int>(), new Dictionary<int, int>() };
         public SortedSet<int> CardHistory = new SortedSet<int>(), SutraHistory = new SortedSet<int>();
         public int CardTotal = 50, SutraTotal = 50;
@@ -87,6 +88,7 @@ namespace GameServer
                 ["logic.playerHandler.getPlayer"] = c => Ok(PlayerInfo(c.A)),
                 ["logic.playerHandler.setHeadImg"] = SetHeadImg,
                 ["logic.playerHandler.updateGuide"] = UpdateGuide,
+                ["logic.friendHandler.getFriendBattleArray"] = FriendBattleArray,
                 ["logic.settingHandler.updateNickname"] = UpdateNickname,
                 ["logic.illustrationHandler.getPlayerIllustration"] = c => Ok(Illustration(c.A)),
                 ["logic.marketHandler.getBoughtList"] = GetBoughtList,
@@ -307,8 +309,8 @@ namespace GameServer
                 ["factionId"] = 0,
                 ["hasInvitee"] = a.HasInvitee,
                 ["hasNewFightReport"] = a.HasNewFightReport,
-                ["lingqiSkill"] = new JsonArray(),
-                ["equipLingqiSkill"] = new JsonArray(),
+                ["lingqiSkill"] = new JsonArray(a.SpriteSkills.Select(s => (JsonNode)new JsonObject { ["symbol"] = s, ["level"] = 1, ["exp"] = 0 }).ToArray()),
+                ["equipLingqiSkill"] = new JsonArray(a.SpriteSkills.Select(s => (JsonNode)s).ToArray()),
                 ["getHasGift"] = a.Mails.Count(m => (int)m["status"] == 0 && m["goods"] != null),
                 ["contribute"] = a.P.contribute,
                 ["reputation"] = a.P.reputation,
@@ -318,6 +320,19 @@ namespace GameServer
                 ["getSAStatus"] = new JsonArray(),
                 ["towerGiftStatus"] = 0,
             };
+        }
+
+        /// <summary>getFriendBattleArray {playerId, friendId}: that player's lineup (FriendBattleArray {player, battleArray,
+        /// cards, sutras, pills}); code 500 for an unknown player.</summary>
+        private JsonNode FriendBattleArray(Ctx c)
+        {
+            Account f = accounts.Values.FirstOrDefault(o => o.P.playerId == I(c.B, "friendId"));
+            if (f == null) return Fail(500, "no player " + I(c.B, "friendId"));
+            return Ok(new JsonObject
+            {
+                ["player"] = ToNode(f.P), ["battleArray"] = Arr(f.Lineup.OrderBy(i => (int)i["slotNo"])),
+                ["cards"] = Arr(f.Cards), ["sutras"] = Arr(f.Sutras), ["pills"] = Arr(f.Pills)
+            });
         }
 
         /// <summary>setHeadImg {playerId, headImg}: 1 when the card symbol is in the player's card history, else code 500 with data 2.</summary>

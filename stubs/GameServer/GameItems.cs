@@ -21,8 +21,8 @@ namespace GameServer
         private class Goods { public string Kind; public int Price; }
 
         /// <summary>An account with a fresh player: empty nickname (the nickname step runs), guide 1, stamina and soul force
-        /// below their caps (the countdowns run), cards 101-103, sutras 6001-6002, props, a pill, a fusion, formation 1 with
-        /// a lineup (card 1 with the sword in slot 1, card 2 in slot 2), and a welcome mail.</summary>
+        /// below their caps (the countdowns run), cards 101-103, sutras 6001-6002, props, a pill, a fusion, the first sprite skill,
+        /// formation 1 with a lineup (card 1 with the sword in slot 1, card 2 in slot 2), and a welcome mail.</summary>
         private Account NewAccount(string name, string platform)
         {
             Account a = new Account { Name = name, Platform = platform, Password = "" };
@@ -39,6 +39,7 @@ namespace GameServer
             foreach (int s in pills.Take(2)) AddProp(a, s, 5);
             foreach (int s in Symbols("prop").Where(x => !pills.Contains(x)).Take(1)) AddProp(a, s, 10);
             foreach (int s in Symbols("fusion").Take(1)) AddFusion(a, s, 3);
+            a.SpriteSkills.AddRange(Symbols("spriteskilldata").Take(1));
             if (pills.Count > 0) a.Pills.Add(new JsonObject { ["propsSymbol"] = pills[0], ["slotNo"] = 1 });
 
             a.P.lastForm = Symbols("formation").DefaultIfEmpty(1).First();

@@ -1,6 +1,7 @@
 // Stands in for Unity's Resources: a prefab is a view description <UnityPlayer.resourcesPath>/<path>.json
 // built into a template GameObject (not in the scene, no lifecycle); textures, sprites, atlases and
-// materials without a file are blank placeholders; a TextAsset reads <path>.txt or <path>.json.
+// materials without a file are blank placeholders; a TextAsset reads <path>.txt or <path>.json; loaded
+// without a type, an image <path>.png is a blank Texture2D and a path with no file gives null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,6 +31,7 @@ namespace UnityEngine
             {
                 string f = File.Exists(file + ".txt") ? file + ".txt" : File.Exists(file + ".json") ? file + ".json" : null;
                 if (f != null) o = new TextAsset { name = Path.GetFileName(path), text = File.ReadAllText(f) };
+                else if (type == typeof(Object) && File.Exists(file + ".png")) o = new Texture2D { name = Path.GetFileName(path) };
             }
             else if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
