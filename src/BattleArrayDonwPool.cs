@@ -1,7 +1,7 @@
 using UnityEngine;
 /// <summary>
-/// Scene singleton. instance is set in Awake, so GetInstance returns null before Awake runs. Start2
-/// must be called before GetBattleDownItem, or the pool is null.
+/// Scene singleton. instance is set in Awake, so GetInstance returns null before Awake runs. Awake
+/// also fills the pool (Start2).
 /// </summary>
 public class BattleArrayDonwPool : MonoBehaviour
 {
@@ -15,6 +15,7 @@ public class BattleArrayDonwPool : MonoBehaviour
     void Awake()
     {
         instance = this;
+        Start2();
     }
     public void Start2()
     {

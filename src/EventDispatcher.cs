@@ -37,7 +37,8 @@ public class EventDispatcher
 	}
 
 	/// <summary>
-	/// The same callback (same method on the same object) is added once per route.
+	/// The same callback (same method on the same object) is added once per route; a component's
+	/// callback is dropped once the component is destroyed.
 	/// </summary>
 	public void RegistEventListener (string route, EventCallback callback)
 	{
@@ -122,6 +123,16 @@ public class EventDispatcher
 				continue;
 			}
 			for (int j = 0; j < targets.Count; j++) {
+				if (targets [j].Target is UnityEngine.Object && (UnityEngine.Object)targets [j].Target == null) {
+					// A listener of a destroyed component (a rebuilt PublicGameObject's CommonMesgTips) is dropped.
+					lock (sync) {
+						List<EventCallback> list;
+						if (listeners.TryGetValue (e.eventName, out list)) {
+							list.Remove (targets [j]);
+						}
+					}
+					continue;
+				}
 				Call (targets [j], e);
 			}
 		}
