@@ -36,7 +36,6 @@ public class BattleArrayDonwPool : MonoBehaviour
     }
     public void Recover()
     {
-        if (battleDownPool == null) return;
         battleDownPool.RecovereObj(transform.gameObject);
     }
 
