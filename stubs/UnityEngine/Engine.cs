@@ -262,20 +262,26 @@ namespace UnityEngine
         }
 
         // ---- frame ----
-        internal static void Frame()
+        /// <summary>Start for the behaviours that haven't had it: before a frame's Updates and its input.</summary>
+        internal static void StartNew()
         {
-            inFrame = true;
-            frame++;
-            time += Time.deltaTime;
-            Input.Latch();
-            MonoBehaviour[] snap = live.ToArray();
-            foreach (MonoBehaviour mb in snap)
+            foreach (MonoBehaviour mb in live.ToArray())
                 if (!mb.started && Runnable(mb))
                 {
                     mb.started = true;
                     IEnumerator r = Call(mb, "Start") as IEnumerator;
                     if (r != null) StartCoroutine(mb, r);
                 }
+        }
+
+        internal static void Frame()
+        {
+            inFrame = true;
+            frame++;
+            time += Time.deltaTime;
+            Input.Latch();
+            StartNew();
+            MonoBehaviour[] snap = live.ToArray();
             foreach (MonoBehaviour mb in snap) if (mb.started && Runnable(mb)) Call(mb, "Update");
             RunInvokes();
             RunCoroutines(false);

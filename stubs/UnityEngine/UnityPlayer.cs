@@ -64,6 +64,8 @@ namespace UnityEngine
             else if (rest.IndexOf(' ') > 0) { name = rest.Substring(0, rest.IndexOf(' ')); arg = rest.Substring(name.Length + 1).Trim(); }
             string result = "";
             GameObject go;
+            // Input comes in a frame's Update, after the Start of what the last frame made.
+            if (verb == "click" || verb == "type" || verb == "press" || verb == "drag") Engine.StartNew();
             switch (verb)
             {
                 case "": return "";
