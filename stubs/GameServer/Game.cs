@@ -53,7 +53,7 @@ namespace GameServer
         public int RenameCost = 50;
         public int ActivityTimesCost = 20;
 
-        /// <summary>The server list of /update and area.areaHandler.queryAreaList; tests may change it.</summary>
+        /// <summary>The server list of /update; tests may change it.</summary>
         public readonly List<ServerEntry> Servers = new List<ServerEntry>
         {
             new ServerEntry { serverId = 1, name = "仙界一区", status = 1, openTime = "" },
@@ -85,7 +85,6 @@ namespace GameServer
             this.cfg = cfg;
             routes = new Dictionary<string, Func<Ctx, JsonNode>>
             {
-                ["area.areaHandler.queryAreaList"] = c => Ok(ServerListJson()),
                 ["logic.playerHandler.getPlayer"] = c => Ok(PlayerInfo(c.A)),
                 ["logic.playerHandler.setHeadImg"] = SetHeadImg,
                 ["logic.playerHandler.updateGuide"] = UpdateGuide,
@@ -95,9 +94,6 @@ namespace GameServer
                 ["logic.marketHandler.getBoughtList"] = GetBoughtList,
                 ["logic.marketHandler.buyCommodity"] = BuyCommodity,
                 ["logic.taskHandler.getShareScore"] = ShareScore,
-                ["logic.mailHandler.getMail"] = c => Ok(new JsonArray(c.A.Mails.Select(m => (JsonNode)m.DeepClone()).ToArray())),
-                ["logic.mailHandler.checkMail"] = c => Ok(c.A.Mails.Count(m => (int)m["status"] == 0)),
-                ["chat.chatHandler.send"] = ChatSend,
                 ["logic.activityHandler.getActivityProcess"] = Act(GetActivity),
                 ["logic.activityHandler.replyActivity"] = Act(ReplyActivity),
                 ["logic.activityHandler.enterActivityInstance"] = Act(EnterActivityInstance),
@@ -200,7 +196,7 @@ namespace GameServer
                 return Fail(404, "unknown route " + route);
             }
             Account a = Find(s.Account);
-            if (a == null && route != "area.areaHandler.queryAreaList")
+            if (a == null)
             {
                 return Fail(401, "not logged in");
             }
@@ -444,35 +440,7 @@ namespace GameServer
             return Ok(new JsonObject { ["goodsInfo"] = info, ["soulStone"] = c.A.P.soulStone });
         }
 
-        // ---------- mail and chat ----------
-
-        /// <summary>chat.chatHandler.send {msg, type, targetId}: type 2 with targetId goes to that player, others to everyone (onChat).</summary>
-        private JsonNode ChatSend(Ctx c)
-        {
-            string msg = S(c.B, "msg") ?? S(c.B, "content") ?? "";
-            if (msg.Length == 0) return Fail(500, "empty message");
-            int type = I(c.B, "type", 1);
-            Account target = type == 2 ? accounts.Values.FirstOrDefault(o => o.P.playerId == I(c.B, "targetId")) : null;
-            if (type == 2 && target == null) return Fail(500, "no such player");
-            JsonObject chat = ChatMessage(type, Party(c.A), target == null ? null : Party(target), msg);
-            if (target == null) chatLog.Add(chat);
-            server.SendPush(target == null ? "*" : target.Name, "onChat", Ok(chat));
-            return Ok(chat.DeepClone());
-        }
-
-        private static JsonObject Party(Account a)
-        {
-            return new JsonObject { ["playerId"] = a.P.playerId, ["factionId"] = 0, ["name"] = a.P.nickname };
-        }
-
-        private static JsonObject ChatMessage(int type, JsonObject from, JsonObject target, string msg)
-        {
-            return new JsonObject
-            {
-                ["type"] = type, ["from"] = from, ["target"] = target, ["msg"] = msg, ["link"] = 0,
-                ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
-            };
-        }
+        // ---------- pushes ----------
 
         /// <summary>
         /// State changes of a push before it is sent: onDeityPower {deityPower: gain} adds stamina (capped),
