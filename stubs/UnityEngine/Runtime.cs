@@ -161,7 +161,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Load(); Remove(key); floats[key] = value; Save(); }
         public static bool HasKey(string key) { Load(); return strings.ContainsKey(key) || ints.ContainsKey(key) || floats.ContainsKey(key); }
         public static void DeleteKey(string key) { Load(); Remove(key); Save(); }
-        public static void DeleteAll() { Load(); strings.Clear(); ints.Clear(); floats.Clear(); Save(); }
     }
 
     public class YieldInstruction { }
