@@ -2,6 +2,7 @@
 // settings and scenes hold for this game.
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using UnityEngine;
 
 public static class GameHost
@@ -12,6 +13,8 @@ public static class GameHost
     /// <summary>The persistent root (PublicGameObject with SDKPlatformFactory, EventDispatcherObj, LoadingScene,
     /// BattleArrayDonwPool, HomeBGCache and CommonMesgTips): built with the boot scene while none is alive.</summary>
     public const string PersistentRoot = "Scene/PublicGameObject";
+
+    static bool appBinary;
 
     /// <summary>Scene name -> the root views (Resources paths) it holds.</summary>
     public static readonly Dictionary<string, string[]> Scenes = new Dictionary<string, string[]>
@@ -38,6 +41,12 @@ public static class GameHost
         if (loginPlatform.HasValue) GlobalConfig.loginPlatform = loginPlatform.Value;
         StoreSdk.store = () => GlobalConfig.loginPlatform;   // the phone's store build is the game's platform
         StoreSdk.Install();
+        if (!appBinary)
+        {
+            // "__Internal" is the app binary, which holds the iOS SDK: here, its stand-in.
+            NativeLibrary.SetDllImportResolver(typeof(BaseIOSSDKPlatform).Assembly, (name, assembly, path) => name == "__Internal" ? StoreSdk.IosSdk() : System.IntPtr.Zero);
+            appBinary = true;
+        }
         UnityPlayer.sceneNames = new List<string>(Scenes.Keys);
         UnityPlayer.sceneHook = BuildScene;
     }

@@ -1,10 +1,12 @@
 // Stands in for the store SDKs' native side on the phone: the store build's Java activity (the calls that the
-// adapters send through AndroidJavaObject), the UC SDK (UCGameSdk), the DCN and KD Java SDKs, and what the iOS
-// SDKs send back. Sign-in answers with a user and token made from `account`, in each store's own format; pay
+// adapters send through AndroidJavaObject), the UC SDK (UCGameSdk), the DCN and KD Java SDKs, and the iOS SDKs
+// (their "__Internal" functions, in libIosSdk.so from IosSdk.c). Sign-in answers with a user and token made from `account`, in each store's own format; pay
 // answers unpaid. Answers come as UnitySendMessage brings them: by method name on the object `receiver`, on the
 // main thread, in the next frame. No store key is made.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
 using UnityEngine;
 
 public static class StoreSdk
@@ -75,8 +77,13 @@ public static class StoreSdk
     /// <summary>The store's sign-in answer for the account, or null for a store with none.</summary>
     public static string SignIn()
     {
+        return SignIn(store());
+    }
+
+    static string SignIn(int platform)
+    {
         string format;
-        if (!signIns.TryGetValue(store(), out format)) return null;
+        if (!signIns.TryGetValue(platform, out format)) return null;
         return string.Format(format, User, Token, Id, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
     }
 
@@ -135,6 +142,39 @@ public static class StoreSdk
             case "initSDK": Send("InitCallback", "true"); break;
             case "login": SendSignIn("SDKLoginCallBack"); break;
             case "pay": Send("SDKPayCallBack", Unpaid); break;
+        }
+    }
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    delegate void IosCall(IntPtr method, IntPtr a, IntPtr b, IntPtr c);
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    delegate void SetIosHandler(IntPtr handler);
+    static IosCall iosCall;   // kept alive: the native side holds it
+    static IntPtr iosSdk;
+
+    /// <summary>The iOS SDKs' native side (libIosSdk.so beside this assembly), its calls answered here: what the
+    /// host resolves "__Internal" (the app binary) to.</summary>
+    public static IntPtr IosSdk()
+    {
+        if (iosSdk == IntPtr.Zero)
+        {
+            iosSdk = NativeLibrary.Load(Path.Combine(Path.GetDirectoryName(typeof(StoreSdk).Assembly.Location), "libIosSdk.so"));
+            iosCall = OnIosCall;
+            Marshal.GetDelegateForFunctionPointer<SetIosHandler>(NativeLibrary.GetExport(iosSdk, "SetIosSdkHandler"))(Marshal.GetFunctionPointerForDelegate(iosCall));
+        }
+        return iosSdk;
+    }
+
+    // The iOS SDK answers init, signs in as iOS XY's does ("1#mid#token"), and pay answers unpaid.
+    static void OnIosCall(IntPtr method, IntPtr a, IntPtr b, IntPtr c)
+    {
+        string name = Marshal.PtrToStringUTF8(method);
+        Debug.Log("[phone] iOS " + name + "(" + string.Join(",", Marshal.PtrToStringUTF8(a), Marshal.PtrToStringUTF8(b), Marshal.PtrToStringUTF8(c)) + ")");
+        switch (name)
+        {
+            case "SendInitMsg2SDK": Send("InitCallback4IOS", "true"); break;
+            case "SendLoginMsg2SDK": Send("SDKLoginCallback4IOS", SignIn(201)); break;
+            case "SendPayMsg2SDK": Send("SDKPayCallback4IOS", Unpaid); break;
         }
     }
 

@@ -212,9 +212,9 @@ public class StoreSdkTests
 		}
 	}
 
-	// iOS XY: the iOS SDK's answers (its native calls have no stand-in on this player): "1#mid#token" logs in with
-	// mid in the user's place; another first field gets the tip; pay's answer goes to the listener as it came;
-	// exit goes back to login. IApple passes any answer on as a login.
+	// iOS XY: the iOS SDK signs in with "1#mid#token", which logs in with mid in the user's place; another first
+	// field gets the tip; pay answers unpaid and the answer goes to the listener as it came; exit goes back to
+	// login. IApple passes any answer on as a login.
 	[Fact]
 	public void IOSAnswersLogInPayAndExitBackToLogin()
 	{
@@ -227,7 +227,7 @@ public class StoreSdkTests
 			StoreSdk.Send("SDKLoginCallback4IOS", "0#1#t2");
 			Assert.True(s.game.UntilShown("登录失败"));
 			Assert.False(finished);
-			StoreSdk.Send("SDKLoginCallback4IOS", StoreSdk.SignIn());
+			ios.SDKLogin();
 			Assert.True(s.game.Until(() => finished == true));
 
 			int status = -1;
@@ -241,7 +241,11 @@ public class StoreSdkTests
 
 			object paid = null;
 			ios.rechargeFinishCallback = v => paid = v;
-			StoreSdk.Send("SDKPayCallback4IOS", StoreSdk.Unpaid);
+			LitJson.JsonData order = new LitJson.JsonData();
+			order["productPrice"] = "6";
+			order["productName"] = "stone";
+			order["orderNo"] = "o1";
+			ios.SDKPay(order);
 			Assert.True(s.game.Until(() => paid != null));
 			Assert.Equal(StoreSdk.Unpaid, paid);
 
