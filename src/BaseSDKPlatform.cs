@@ -74,13 +74,13 @@ public class BaseSDKPlatform : MonoBehaviour
 	/// </summary>
 	public virtual void SDKPay(LitJson.JsonData payParam)
 	{
-		GLogger.Log("sdk log BaseSDKPlatform SDKPay "+payParam.ToJson());
-		
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		
+		GLogger.Log("sdk log BaseSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string orderNo = payParam["orderNo"].ToString();
 

@@ -1,6 +1,6 @@
 /// <summary>
-/// Card table row: a card's fixed data by symbol, with its skills, description and where it is
-/// obtained (source: places joined by ',').
+/// Card table row: a card's description and where it is obtained (source: places joined by ','), by
+/// symbol.
 /// </summary>
 public class CardBaseData : GameData
 {
@@ -9,12 +9,6 @@ public class CardBaseData : GameData
     }
 
     public int symbol { get; set; }
-    public string name { get; set; }
-    public int quality { get; set; }
-    public int vocation { get; set; }
-    public int normalSkill { get; set; }
-    public int majorSkill { get; set; }
-    public int specialSkill { get; set; }
     public string description { get; set; }
     public string source { get; set; }
 
@@ -26,12 +20,6 @@ public class CardBaseData : GameData
     public override void SetValue(SQLiteQuery qr)
     {
         symbol = GetInteger(qr, "symbol");
-        name = GetString(qr, "name");
-        quality = GetInteger(qr, "quality");
-        vocation = GetInteger(qr, "vocation");
-        normalSkill = GetInteger(qr, "normalSkill");
-        majorSkill = GetInteger(qr, "majorSkill");
-        specialSkill = GetInteger(qr, "specialSkill");
         description = GetString(qr, "description");
         source = GetString(qr, "source");
     }

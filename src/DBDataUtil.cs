@@ -76,15 +76,6 @@ public class DBDataUtil
         {
             tableName = gd.GetType().Name.ToLowerInvariant();
         }
-        // Table names come from the code; anything but a plain identifier is refused.
-        foreach (char c in tableName)
-        {
-            if (!(char.IsLetterOrDigit(c) || c == '_'))
-            {
-                GLogger.LogError("DBDataUtil: bad table name " + tableName);
-                return;
-            }
-        }
         SQLiteQuery qr = null;
         try
         {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Flashing highlight (e.g. a card name that can evolve). ShowEffect shows the object and swings a
-/// UILabel's colour between from and to, or a sprite's or texture's alpha between minAlpha and 1,
+/// UILabel's colour between from and to, or a sprite's alpha between minAlpha and 1,
 /// once per period; StopEffect puts the original colour or alpha back.
 /// </summary>
 public class TweenColorEffect : MonoBehaviour
@@ -19,7 +19,6 @@ public class TweenColorEffect : MonoBehaviour
     private float elapsed = 0f;
     private UILabel label;
     private UISprite sprite;
-    private UITexture texture;
     private Color originColor;
     private float originAlpha = 1f;
 
@@ -33,7 +32,6 @@ public class TweenColorEffect : MonoBehaviour
         {
             label = GetComponent<UILabel>();
             sprite = GetComponent<UISprite>();
-            texture = GetComponent<UITexture>();
             if (label != null)
             {
                 originColor = label.color;
@@ -41,10 +39,6 @@ public class TweenColorEffect : MonoBehaviour
             else if (sprite != null)
             {
                 originAlpha = sprite.alpha;
-            }
-            else if (texture != null)
-            {
-                originAlpha = texture.alpha;
             }
         }
         playing = true;
@@ -66,10 +60,6 @@ public class TweenColorEffect : MonoBehaviour
         else if (sprite != null)
         {
             sprite.alpha = originAlpha;
-        }
-        else if (texture != null)
-        {
-            texture.alpha = originAlpha;
         }
     }
 
@@ -100,10 +90,6 @@ public class TweenColorEffect : MonoBehaviour
         else if (sprite != null)
         {
             sprite.alpha = 1f - (1f - minAlpha) * t;
-        }
-        else if (texture != null)
-        {
-            texture.alpha = 1f - (1f - minAlpha) * t;
         }
     }
 }

@@ -70,13 +70,13 @@ public class UCSDKPlatform : BaseSDKPlatform
 	
 	public override void SDKPay(LitJson.JsonData payParam)
 	{
-		GLogger.Log("sdk log UCSDKPlatform SDKPay "+payParam.ToJson());
-		
 		if(payParam == null)
 		{
 			GLogger.LogError("pay param is null ！");
 			return;
 		}
+		
+		GLogger.Log("sdk log UCSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string orderNo = payParam["orderNo"].ToString();
 		

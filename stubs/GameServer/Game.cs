@@ -228,7 +228,8 @@ namespace GameServer
         /// 3 unknown account, 4 blocked account, 5 server not open / store login with no token nor user, 6 server full.
         /// Account form: userName, password, mid, token, serverId. Store forms: loginType, serverId, token or sid,
         /// userName (MiGu sends it with an empty token); the account (loginType:userName, or loginType:token) is
-        /// made on first use.
+        /// made on first use. DCN signs its players in itself and sends the account form with its openId as
+        /// userName and mid and its token: a store login of type 5 (its LoginPlatform).
         /// </summary>
         private JsonNode Enter(Session s, JsonObject b)
         {
@@ -237,6 +238,7 @@ namespace GameServer
             string user = S(b, "userName") ?? "";
             string token = S(b, "token");
             if (string.IsNullOrEmpty(token)) token = S(b, "sid") ?? "";
+            if (loginType.Length == 0 && token.Length > 0 && user == S(b, "mid")) loginType = "5";
             Account a;
             int status;
             if (srv == null || srv.status == 0 || srv.status == 4 || srv.status == 5)

@@ -1,5 +1,5 @@
-// Game server stand-in: the HTTP side (update list, packed config database, account register, manual
-// pushes) and the TCP gate and connector, one JSON object a line, as the client's Pomelo stand-in speaks.
+// Game server stand-in: the HTTP side (update list, packed config database, account register) and the TCP
+// gate and connector, one JSON object a line, as the client's Pomelo stand-in speaks; pushes on the console's command.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -242,7 +242,7 @@ namespace GameServer
             string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             try
             {
-                if (path == "/update" || path == "/download")
+                if (path == "/update")
                 {
                     Reply(ctx, 200, "application/json", Encoding.UTF8.GetBytes(UpdateList().ToJsonString(Game.Json)));
                 }
@@ -255,13 +255,6 @@ namespace GameServer
                     Dictionary<string, string> form = ReadForm(ctx.Request);
                     JsonNode answer;
                     lock (Game) { answer = Game.Register(Get(form, "name"), Get(form, "pwd"), Get(form, "device")); }
-                    Reply(ctx, 200, "application/json", Encoding.UTF8.GetBytes(answer.ToJsonString(Game.Json)));
-                }
-                else if (path == "/push" && ctx.Request.HttpMethod == "POST")
-                {
-                    Dictionary<string, string> form = ReadForm(ctx.Request);
-                    bool sent = Push(Get(form, "account"), Get(form, "route"), Get(form, "body") ?? "{}");
-                    JsonObject answer = new JsonObject { ["code"] = sent ? 200 : 404, ["sent"] = sent };
                     Reply(ctx, 200, "application/json", Encoding.UTF8.GetBytes(answer.ToJsonString(Game.Json)));
                 }
                 else
@@ -304,14 +297,6 @@ namespace GameServer
             Dictionary<string, string> form = new Dictionary<string, string>();
             string text;
             using (StreamReader r = new StreamReader(req.InputStream, Encoding.UTF8)) { text = r.ReadToEnd(); }
-            if (text.TrimStart().StartsWith("{"))
-            {
-                foreach (KeyValuePair<string, JsonNode> kv in JsonNode.Parse(text).AsObject())
-                {
-                    form[kv.Key] = kv.Value is JsonValue v && v.TryGetValue(out string sv) ? sv : kv.Value?.ToJsonString(Game.Json);
-                }
-                return form;
-            }
             var q = HttpUtility.ParseQueryString(text);
             foreach (string k in q.AllKeys) if (k != null) form[k] = q[k];
             return form;

@@ -5,8 +5,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using SimpleJson;
@@ -180,9 +182,12 @@ namespace Pomelo.DotNetClient
             JsonObject packet;
             try
             {
-                packet = JsonText.Parse(line) as JsonObject;
+                using (JsonDocument doc = JsonDocument.Parse(line))
+                {
+                    packet = Read(doc.RootElement) as JsonObject;
+                }
             }
-            catch (FormatException e)
+            catch (JsonException e)
             {
                 Console.WriteLine("[Pomelo] bad message: " + e.Message);
                 return;
@@ -213,6 +218,24 @@ namespace Pomelo.DotNetClient
             if (handler == null) return;
             try { handler(body); }
             catch (Exception e) { Console.WriteLine("[Pomelo] handler: " + e); }
+        }
+
+        // A JSON value as JsonObject, List<object>, long (or double), bool, string or null.
+        private static object Read(JsonElement e)
+        {
+            switch (e.ValueKind)
+            {
+                case JsonValueKind.Object:
+                    JsonObject obj = new JsonObject();
+                    foreach (JsonProperty p in e.EnumerateObject()) obj[p.Name] = Read(p.Value);
+                    return obj;
+                case JsonValueKind.Array: return e.EnumerateArray().Select(Read).ToList();
+                case JsonValueKind.String: return e.GetString();
+                case JsonValueKind.Number: return e.TryGetInt64(out long l) ? l : (object)e.GetDouble();
+                case JsonValueKind.True: return true;
+                case JsonValueKind.False: return false;
+                default: return null;
+            }
         }
 
         // Closes the socket; raises disconnected once unless the close was deliberate.

@@ -1,5 +1,5 @@
 // Stands in for the store SDKs' native side on the phone: the store build's Java activity (the calls that the
-// adapters send through AndroidJavaObject), the UC SDK (UCGameSdk), the DCN and KD Java SDKs, and the iOS SDKs
+// adapters send through AndroidJavaObject), the UC SDK (UCGameSdk), the DCN Java SDK, and the iOS SDKs
 // (their "__Internal" functions, in libIosSdk.so from IosSdk.c). Sign-in answers with a user and token made from `account`, in each store's own format; pay
 // answers unpaid. Answers come as UnitySendMessage brings them: by method name on the object `receiver`, on the
 // main thread, in the next frame. No store key is made.
@@ -108,11 +108,6 @@ public static class StoreSdk
 
     static object OnJavaCall(string cls, string method, object[] args)
     {
-        if (cls == SDKCallbackMessage.SDK_JAVA_CLASS)
-        {
-            OnKDCall(method);
-            return null;
-        }
         switch (method)
         {
             case "gotoInit":
@@ -176,23 +171,5 @@ public static class StoreSdk
             case "SendLoginMsg2SDK": Send("SDKLoginCallback4IOS", SignIn(201)); break;
             case "SendPayMsg2SDK": Send("SDKPayCallback4IOS", Unpaid); break;
         }
-    }
-
-    // KD's Java class answers through its message object (SDKCallbackMessage.Receive).
-    static void OnKDCall(string method)
-    {
-        LitJson.JsonData answer = new LitJson.JsonData();
-        answer["callbackType"] = method;
-        answer["code"] = 0;
-        if (method == "Login")
-        {
-            answer["data"] = new LitJson.JsonData();
-            answer["data"]["userName"] = User;
-            answer["data"]["token"] = Token;
-        }
-        else answer["data"] = "success";
-        string json = answer.ToJson();
-        Debug.Log("[store] " + SDKCallbackMessage.SDK_JAVA_CLASS + " answers " + json);
-        Engine.AddInvoke(null, null, () => SDKCallbackMessage.Receive(json), 0, -1);
     }
 }

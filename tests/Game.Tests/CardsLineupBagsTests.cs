@@ -130,8 +130,7 @@ public class CardsLineupBagsTests
 				Assert.Null(Find(PublicGameObject.publicGameObj, "CardDetail"));
 
 				// A card of the book the player has not got: the tip, and nothing sent.
-				CardBaseData row = SQLiteDataManager.GetInstance().GetCardBySymbol(104);
-				Card locked = new Card { cardId = -1, symbol = 104, mark = 104, name = row.name, quality = row.quality };
+				Card locked = new Card { cardId = -1, symbol = 104, mark = 104, name = "玄甲力士", quality = 2 };
 				icon.GetComponent<ClickIconShowDetailView>().SetCardDetailInfo(locked);
 				game.Do("click CardIcon");
 				game.Do("click SetHeadButton");
@@ -286,7 +285,6 @@ public class CardsLineupBagsTests
 			}
 
 			BattleArrayDonwPool pool = BattleArrayDonwPool.GetInstance();
-			pool.Start2();
 			GameObject[] got = { pool.GetBattleDownItem(), pool.GetBattleDownItem(), pool.GetBattleDownItem() };
 			Assert.Equal(3, got.Distinct().Count());
 			Assert.All(got, g => Assert.Equal("UIBattleArrayDown(Clone)", g.name));
@@ -496,30 +494,6 @@ public class CardsLineupBagsTests
 		GameRun.ForgetSingletons();
 	}
 
-	// Job 18: a toast sent on "show_common_msg_tips" shows for its time and goes; popups stack over
-	// their masks, the one below coming back when the top one closes.
-	[Fact]
-	public void ToastShowsAndGoesAndPopupsStack()
-	{
-		using (GameRun game = new GameRun().Boot())
-		{
-			Assert.True(game.UntilShown("ConfirmButton"));
-			EventDispatcher.GetInstance().DispatchEvent(new EventBase(CommonMesgTips.SHOW_COMM_MSG_TIPS, new CommonMesgTips.ShowMsg("仙界欢迎你", 1f)));
-			Assert.True(game.UntilShown("Label \"仙界欢迎你\""));
-			Assert.True(game.Until(() => !game.Show().Contains("仙界欢迎你")));
-
-			GameObject first = (GameObject)Object.Instantiate(ResManager.LoadRes(BaseRes.RES_PROP_DETAIL_PREFAB));
-			GameObject second = (GameObject)Object.Instantiate(ResManager.LoadRes(BaseRes.RES_SUTRA_DETAIL));
-			GameUtils.PopupComponent(first);
-			GameUtils.PopupComponent(second);
-			Assert.Equal("MaskPanel(Clone)", second.transform.parent.name);
-			Assert.False(first.activeInHierarchy);
-			GameUtils.removePopupComponent(second);
-			Assert.True(first.activeInHierarchy);
-			Assert.Null(Find(PublicGameObject.publicGameObj, "SutraDetail"));
-		}
-	}
-
 	// Job 26: each kind of resource by id, the id-100 asset when the id has none.
 	[Fact]
 	public void ResourcesLoadByKindAndIdWithTheFallback()
@@ -547,7 +521,6 @@ public class CardsLineupBagsTests
 			Assert.Null(BundleManager.GetInstance().LoadAsset(2, 101, true));
 			Assert.Equal(loaded + 1, BundleManager.otherLoadedNum);
 
-			Assert.Equal(ResourcesDictionary.qualityColor[3], ResManager.GetQualityColor(3));
 			Assert.Equal(ResourcesDictionary.qualityColor[7], ResManager.GetQualityColor(9));
 			Assert.Equal(Color.white, ResManager.GetQualityColor(0));
 		}

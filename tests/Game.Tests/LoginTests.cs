@@ -265,6 +265,7 @@ public class LoginTests
 		}
 	}
 
+	// Job 18: the quit confirm shows once over a mask however often the key comes; a toast shows for its time and goes.
 	[Fact]
 	public void DialogsQueueOverAMaskAndToastsGoAway()
 	{

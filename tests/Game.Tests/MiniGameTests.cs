@@ -141,7 +141,7 @@ public class MiniGameTests
 	{
 		using (GameRun game = Booted())
 		{
-			WuXing board = Open<WuXing>("Prefab/Ban/WuXing", 2);
+			WuXing board = Open<WuXing>(BaseRes.RES_SMALL_GAME_HUA_RONG_DAO, 2);
 			Assert.False(board.hTwobtns[2].activeSelf);
 			Assert.Equal(new Vector3(100, -100, 0), At(board.fourbtns));
 			Assert.Equal(new Vector3(100, -300, 0), board.exitTexture.localPosition);
@@ -166,7 +166,7 @@ public class MiniGameTests
 	{
 		using (GameRun game = Booted())
 		{
-			WuXing board = Open<WuXing>("Prefab/Ban/WuXing", 1);
+			WuXing board = Open<WuXing>(BaseRes.RES_SMALL_GAME_HUA_RONG_DAO, 1);
 			GameObject single = board.onebtns[0];
 			Play(game, "Tall1 -100 0",	// off the board
 				"Single3 0 -100",		// a cell the map leaves unnamed
@@ -202,7 +202,7 @@ public class MiniGameTests
 			OneStroke stroke = View<OneStroke>("Prefab/Ban/OneStroke");
 			stroke.initGameLevel = 1;
 			Assert.Equal(new[] { 3, 2, 2, 1, 1, -1 }, new[] { 40, 39, 20, 19, 1, 0 }.Select(stroke.isSuccess));
-			WuXing board = View<WuXing>("Prefab/Ban/WuXing");
+			WuXing board = View<WuXing>(BaseRes.RES_SMALL_GAME_HUA_RONG_DAO);
 			board.initGameLevel = 2;
 			Assert.Equal(new[] { 3, 2, 2, 1 }, new[] { 4, 5, 8, 9 }.Select(board.isSuccess));
 			board.initGameLevel = stroke.initGameLevel = 9;

@@ -167,6 +167,10 @@ public class StoreSdkTests
 			Assert.Equal("loginType=4;sid=sid-u1", s.Enter());
 			Assert.True(s.game.Until(() => s.phone.Any(c => c.StartsWith("submitExtendData(loginGameRole,{\"roleId\""))));
 
+			// A null order is logged and pays nothing.
+			s.Sdk.SDKPay(null);
+			new GameObject("Base").AddComponent<BaseSDKPlatform>().SDKPay(null);
+			Assert.DoesNotContain(s.phone, c => c.StartsWith("pay(") || c.StartsWith("gotoPay("));
 			object paid = null;
 			s.Sdk.rechargeFinishCallback = v => paid = v;
 			s.Sdk.SDKPay(Pay());
@@ -185,11 +189,12 @@ public class StoreSdkTests
 	}
 
 	// DCN: its Java side answers loginWithDCN through LoginDCN (quoted fields); the openId and token become the
-	// account and password, the platform DCN. Pay answers unpaid; only the exact text "true" is paid.
+	// account and password, the platform DCN, and Access logs in with them. Pay answers unpaid; only the exact
+	// text "true" is paid.
 	[Fact]
 	public void DCNLoginKeepsOpenIdAndTokenAndPayAnswersUnpaid()
 	{
-		using (Store s = new Store(PlatformType.TYPE_DY))
+		using (Store s = new Store(PlatformType.TYPE_DY).ToLoginScreen())
 		{
 			DCNPlatform dcn = new GameObject("SDKPlatform").AddComponent<DCNPlatform>();
 			bool loggedIn = false;
@@ -200,6 +205,7 @@ public class StoreSdkTests
 			Assert.Equal(StoreSdk.Id.ToString(), PlayerPrefsManager.GetInstance().playerData.account);
 			Assert.Equal(StoreSdk.Token, PlayerPrefsManager.GetInstance().playerData.password);
 			Assert.Equal((int)GlobalData.LoginPlatform.DCN, GlobalConfig.loginPlatform);
+			Assert.Equal(string.Format("mid={0};password={1};token={1};userName={0}", StoreSdk.Id, StoreSdk.Token), s.Enter());
 
 			List<bool> paid = new List<bool>();
 			dcn.rechargeDCNCallBack = ok => paid.Add(ok);
@@ -258,34 +264,6 @@ public class StoreSdkTests
 			StoreSdk.Send("SDKExitCallback4IOS", "");
 			Assert.True(s.game.Until(() => PublicGameObject.publicGameObj != null && PublicGameObject.publicGameObj != before
 				&& s.game.Show().Contains("AccessButton")));
-		}
-	}
-
-	// KD: the Java class that SetJavaCalss names answers through the message object; InitSDK reaches the handler,
-	// Login is dropped.
-	[Fact]
-	public void KDRoutesInitAndDropsLogin()
-	{
-		using (Store s = new Store(PlatformType.TYPE_KD))
-		{
-			System.IO.TextWriter console = Console.Out;
-			System.IO.StringWriter output = new System.IO.StringWriter();
-			Console.SetOut(output);
-			try
-			{
-				KDCallbackMessage kd = new KDCallbackMessage();
-				kd.CallSDK("InitSDK");
-				kd.CallSDK("Login");
-				s.game.RunFor(0.3f);
-			}
-			finally
-			{
-				Console.SetOut(console);
-			}
-			Assert.Equal("com.alnovia.testCall.UnityCallGameSDK", SDKCallbackMessage.SDK_JAVA_CLASS);
-			Assert.Equal(new[] { "InitSDK()", "Login()" }, s.phone);
-			Assert.Single(Regex.Matches(output.ToString(), "java call unity3d"));
-			Assert.Contains("0************java call unity3d*************************success", output.ToString());
 		}
 	}
 }
