@@ -61,12 +61,12 @@ public class AnZhiSDKPlatform : BaseSDKPlatform
 	//支付裸接口
 	public override void SDKPay(JsonData payParam                              )
 	{
-		GLogger.Log("sdk log AnZhiSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log AnZhiSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string price = payParam ["productPrice"].ToString();
 		string productName = payParam ["productName"].ToString();

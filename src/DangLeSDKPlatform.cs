@@ -68,12 +68,12 @@ public class DangLeSDKPlatform : BaseSDKPlatform
 
 	public override void SDKPay(JsonData payParam)
 	{
-		GLogger.Log("sdk log DangLeSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log DangLeSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string price = payParam ["productPrice"].ToString();
 		string productName = payParam ["productName"].ToString();

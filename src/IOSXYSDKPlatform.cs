@@ -77,13 +77,13 @@ public class IOSXYSDKPlatform : BaseSDKPlatform
 	
 	public override void SDKPay(LitJson.JsonData payParam)
 	{
-		GLogger.Log("jdoe test IOSXYSDKPlatform SDKPay "+payParam.ToJson());
 		
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("jdoe test IOSXYSDKPlatform SDKPay "+payParam.ToJson());
 		//productPrice productName orderNo
 		string productPrice = payParam["productPrice"].ToString();
 		string productName = payParam["productName"].ToString();

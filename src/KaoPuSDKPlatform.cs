@@ -67,12 +67,12 @@ public class KaoPuSDKPlatform : BaseSDKPlatform
 
 	public override void SDKPay(JsonData payParam                              )
 	{
-		GLogger.Log("sdk log KaoPuSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log KaoPuSDKPlatform SDKPay "+payParam.ToJson());
 
 		string orderNo = payParam ["orderNo"].ToString();
 		string price = payParam ["productPrice"].ToString();

@@ -37,12 +37,12 @@ public class KuPaiSDKPlatform : BaseSDKPlatform
 
 	public override void SDKPay(JsonData payParam                              )
 	{
-		GLogger.Log("sdk log KuPaiSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log KuPaiSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string productId = payParam ["productId"].ToString();
 		string price = payParam ["productPrice"].ToString();

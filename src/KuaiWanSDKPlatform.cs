@@ -38,12 +38,12 @@ public class KuaiWanSDKPlatform : BaseSDKPlatform
 
 	public override void SDKPay(JsonData payParam                              )
 	{
-		GLogger.Log("sdk log KuaiWanSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log KuaiWanSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string price = payParam ["productPrice"].ToString();
 		string productName = payParam ["productName"].ToString();

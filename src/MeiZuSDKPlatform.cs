@@ -44,13 +44,13 @@ public class MeiZuSDKPlatform : BaseSDKPlatform
 	public override void SDKPay(JsonData payParam                              )
 	{
 
-		GLogger.Log("sdk log MeiZuSDKPlatform SDKPay "+payParam.ToJson());
 
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log MeiZuSDKPlatform SDKPay "+payParam.ToJson());
 		string orderNo = payParam ["orderNo"].ToString();
 		string price = payParam ["productPrice"].ToString();
 		string productId = payParam ["productId"].ToString();

@@ -42,13 +42,13 @@ public class MiGuSDKPlatform : BaseSDKPlatform
 	public override void SDKPay(JsonData payParam                              )
 	{
 
-		GLogger.Log("sdk log MiGuSDKPlatform SDKPay "+payParam.ToJson());
 
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log MiGuSDKPlatform SDKPay "+payParam.ToJson());
 		string productId = payParam ["productId"].ToString();
 		string orderNo = payParam ["orderNo"].ToString();
 		string productName = payParam ["productName"].ToString();

@@ -59,12 +59,12 @@ public class MuMayiSDKPlatform : BaseSDKPlatform
 	//支付裸接口
 	public override void SDKPay(JsonData payParam                              )
 	{
-		GLogger.Log("sdk log MuMayiSDKPlatform SDKPay "+payParam.ToJson());
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log MuMayiSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string price = payParam ["productPrice"].ToString();
 		string productName = payParam ["productName"].ToString();

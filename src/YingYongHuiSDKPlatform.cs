@@ -41,13 +41,13 @@ public class YingYongHuiSDKPlatform : BaseSDKPlatform
 	
 	public override void SDKPay(LitJson.JsonData payParam)
 	{
-		GLogger.Log("sdk log YingYongHuiSDKPlatform SDKPay "+payParam.ToJson());
 		
 		if(payParam == null)
 		{
 			GLogger.LogError("sdk log pay param is null ！");
 			return;
 		}
+		GLogger.Log("sdk log YingYongHuiSDKPlatform SDKPay "+payParam.ToJson());
 		
 		string orderNo = payParam["orderNo"].ToString();
 		

@@ -137,6 +137,8 @@ public class StoreSdkTests
 
 			object paid = null;
 			s.Sdk.rechargeFinishCallback = v => paid = v;
+			s.Sdk.SDKPay(null);
+			Assert.DoesNotContain(s.phone, c => c.StartsWith("gotoPay("));
 			s.Sdk.SDKPay(Pay());
 			Assert.True(s.game.Until(() => paid != null));
 			Assert.Equal(StoreSdk.Unpaid, paid);
