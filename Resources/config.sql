@@ -152,13 +152,14 @@ CREATE TABLE spriteskilldata (
     phydef INTEGER NOT NULL DEFAULT 0,
     magicdef INTEGER NOT NULL DEFAULT 0,
     selectattr INTEGER NOT NULL DEFAULT 0,
+    selelctnum INTEGER NOT NULL DEFAULT 0,
     selectrule INTEGER NOT NULL DEFAULT 0,
     effect INTEGER NOT NULL DEFAULT 0,
     level INTEGER NOT NULL DEFAULT 0
 );
-INSERT INTO spriteskilldata (symbol, maxexp, water, fire, wind, thunder, needtype, needs, blood, atk, phydef, magicdef, selectattr, selectrule, effect, level) VALUES
-    (401, 100, 1, 2, 0, 0, 1, '5', 100, 20, 0, 0, 0, 1, 1, 1),
-    (402, 200, 2, 0, 1, 1, 1, '10', 200, 0, 30, 30, 0, 1, 2, 1);
+INSERT INTO spriteskilldata (symbol, maxexp, water, fire, wind, thunder, needtype, needs, blood, atk, phydef, magicdef, selectattr, selelctnum, selectrule, effect, level) VALUES
+    (401, 100, 1, 2, 0, 0, 1, '5', 100, 20, 0, 0, 0, 1, 1, 1, 1),
+    (402, 200, 2, 0, 1, 1, 1, '10', 200, 0, 30, 30, 0, 3, 1, 2, 1);
 
 -- Fusion fragments (Fusion): type 1 card, 2 sutra, 3 furnace (eFusionType); count is the
 -- number needed to fuse.

@@ -60,7 +60,7 @@ public class CompressTool {
     
     private string GetFileName(string fullPath, bool isFullName = false)
     {
-        string name = fullPath.Substring(fullPath.LastIndexOf(@"/") + 1);
+        string name = Path.GetFileName(fullPath);
         if (!isFullName) {
             name = name.Substring(0, name.LastIndexOf("."));
         }   
@@ -73,9 +73,9 @@ public class CompressTool {
 
     private string GetEntryPath(string dirPath, string entryName)
     {
-        string fullPath = Path.GetFullPath(dirPath + entryName);
+        string fullPath = Path.GetFullPath(Path.Combine(dirPath, entryName));
         string prefix = Path.GetFullPath(string.IsNullOrEmpty(dirPath) ? "./" : dirPath);
-        string baseDir = Path.GetDirectoryName(prefix) ?? prefix;
+        string baseDir = prefix;
         if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
         {
             baseDir += Path.DirectorySeparatorChar;
@@ -181,7 +181,7 @@ public class CompressTool {
         byte[] resultByte = memoryStream.GetBuffer();
         GLogger.Log("dbg test compress content" + JsonMapper.ToJson(resultByte));
         //压缩后内容
-        for (long i = 0; i < resultByte.Length; ++i)
+        for (long i = 0; i < memoryStream.Length; ++i)
         {
             output.WriteByte(resultByte[i]);
         }
@@ -255,7 +255,7 @@ public class CompressTool {
         GLogger.Log("dbg test sourece " + inputFilePath);
         GLogger.Log("dbg test outputPath " + outputDirPath);
 
-        System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
+        using System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
         DecompressFile7Zip(outputDirPath, input);
         input.Flush();
         input.Close();
@@ -303,13 +303,13 @@ public class CompressTool {
         }
 
 
-        System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
+        using System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
 
 
         while (input.Position < input.Length) {
             GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);
             DecompressFile7Zip(outputDirPath, input);
-            //文件中间出现填补的零
+            //较早写成的文件中间有填补的零
             while (input.ReadByte() == 0) {
                 GLogger.Log("dbg test zero byte");
             }
@@ -479,11 +479,11 @@ public class CompressTool {
                 byte[] readBytes = new byte[fileStream.Length];
                 fileStream.Read(readBytes, 0, readBytes.Length);
                 compressStream.Write(readBytes, 0, readBytes.Length);
-                GLogger.Log(string.Format("Compressed {0} from {1} to {2} bytes.",
-                         fileName, fileStream.Length.ToString(), fs.Length.ToString()));
 
             }
             byte[] packed = fs.ToArray();
+            GLogger.Log(string.Format("Compressed {0} from {1} to {2} bytes.",
+                     fileName, fileStream.Length.ToString(), packed.Length.ToString()));
             WriteCompressInfo(output, fileName, packed.Length);
             output.Write(packed, 0, packed.Length);
         }
@@ -544,7 +544,7 @@ public class CompressTool {
         {
             Directory.CreateDirectory(DirPath);
         }
-        System.IO.FileStream input = new System.IO.FileStream(compressPath, System.IO.FileMode.Open);
+        using System.IO.FileStream input = new System.IO.FileStream(compressPath, System.IO.FileMode.Open);
         while (input.Position < input.Length)
         {
             GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);

@@ -14,7 +14,7 @@ public class DropPropData : PropData
 
 
 /// <summary>
-/// Orders props by quality, highest first.
+/// Orders props by quality, highest first, then by name.
 /// </summary>
 public class PropCompare : IComparer<Prop>
 {
@@ -29,7 +29,7 @@ public class PropCompare : IComparer<Prop>
         {
             if (m.name == n.name)
                 return 0;
-            return -1;
+            return string.CompareOrdinal(m.name, n.name);
         }
 
         return 1;

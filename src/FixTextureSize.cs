@@ -18,10 +18,10 @@ public class FixTextureSize : MonoBehaviour
     void Update()
     {
         UISprite _sprite = this.gameObject.GetComponent<UISprite>();
-        if (_sprite != null)
+        if (autoResize && _sprite != null)
         {
-            // Runs in edit mode as well, so any size set in the inspector is overwritten each
-            // frame.
+            // Runs in edit mode as well, so while autoResize is set any size set in the inspector
+            // is overwritten each frame.
             _sprite.width = 52;
             _sprite.height = 94;
         }

@@ -139,6 +139,9 @@ public class GuideController
 				return;
 			}
 		}
+		if (tempGuideData == null) {
+			return;
+		}
 		if (tempGuideData.guideType == 4) {
 			hiddeGuide ();
 

@@ -1,7 +1,6 @@
 using LitJson;
 public class HuaWeiSDKPlatform:BaseSDKPlatform {
 
-	string key = "YOUR_HUAWEI_PAY_RSA_PRIVATE_KEY";
 	public HuaWeiSDKPlatform ()
 	{
 
@@ -10,8 +9,8 @@ public class HuaWeiSDKPlatform:BaseSDKPlatform {
 	public override void SDKInit()
 	{
 		GLogger.Log("sdk log HuaWeiSDKPlatform SDKInit");
-		// key goes to gotoInit, and success is reported at once without waiting for the kit.
-		this.UnityCallSDKMethod("gotoInit",key);
+		// Success is reported at once without waiting for the kit.
+		this.UnityCallSDKMethod("gotoInit");
 		this.InitCallback(true);
 	}
 

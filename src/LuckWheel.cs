@@ -107,7 +107,7 @@ public class LuckWheelDataComparer : IComparer<LuckWheelData>
             if (m.sequence < n.sequence)
                 return -1;
             else
-                return 1;
+                return 0;
         }
         return 1;
     }

@@ -62,8 +62,8 @@ public class MarketDataManager {
     //请求获取缓存信息
     public void getCacheBuyNum()
     {
-        // Uses the shopType from the most recent setBuyCache call, so the reply is filed under
-        // that shop.
+        // Uses the shopType last set (by setBuyCache or the count that found its list missing), so
+        // the reply is filed under that shop.
         NetManager.MarketDataReq.GetInstance().getBuyCache(PlayerDataManager.GetInstance().GetPlayerInfo().playerId, shopType, getBuyNumCallback );
     }
     /// <summary>
@@ -102,6 +102,7 @@ public class MarketDataManager {
     public int getVIPPropertyBuyedNum(int symbol) {
         if (buyVIPProertyCache == null)
         {
+            shopType = 1;
             getCacheBuyNum();
             return 0;
         }
@@ -122,6 +123,7 @@ public class MarketDataManager {
     {
         if (buyVIPProertyCache == null)
         {
+            shopType = 1;
             getCacheBuyNum();
             return ;
         }
@@ -142,6 +144,7 @@ public class MarketDataManager {
         if (buyProertyCache == null)
         {
             GLogger.Log("get list");
+            shopType = 0;
             getCacheBuyNum();
             return 0;
         }

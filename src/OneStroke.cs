@@ -515,11 +515,15 @@ public class OneStroke : SmallGameView
     }
 
     /// <summary>
-    /// Resumes after a fresh one-second delay, so a partly elapsed second is not counted.
+    /// Resumes after a fresh one-second delay, so a partly elapsed second is not counted. A level
+    /// without a time limit has no countdown to resume.
     /// </summary>
     public override void recoverGame()
     {
-        startReduceTime();
+        if (this.step > 0)
+        {
+            startReduceTime();
+        }
     }
 
     /// <summary>
@@ -580,7 +584,7 @@ public class OneStroke : SmallGameView
         GameObject whiteline = whiteLines[whiteLines.Count - 1];
         whiteLines.RemoveAt(whiteLines.Count - 1);
 
-        changePointSpriteName(basePoints[currLastBase[1]], blankPointSpriteName);
+        changePointSpriteName(basePoints[currLastBase[1]], passLines.Exists(l => l[0] == currLastBase[1] || l[1] == currLastBase[1]) ? whitePointSpriteName : blankPointSpriteName);
         changePointSpriteName(basePoints[currLastBase[0]], greePointSpriteName);
         // Destroy is deferred to the end of the frame, so detaching first removes the line from
         // the container at once.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using SimpleJson;
 using Pomelo.DotNetClient;
@@ -100,7 +101,7 @@ public class ServerConnection : MonoBehaviour {
     void OnGetCards(JsonObject result) {
         UnityEngine.Debug.Log("OnGetCards result code " + result["code"]);
         if (Convert.ToInt32(result["code"]) == 200) {
-            JsonObject[] cards = (JsonObject[])result["cards"];
+            List<object> cards = (List<object>)result["cards"];
             UnityEngine.Debug.Log("player get cards");
         }
     }

@@ -133,6 +133,7 @@ public class SpriteSkillData : GameData
         phydef = GetInteger(qr, "phydef");
         magicdef = GetInteger(qr, "magicdef");
         selectattr = GetInteger(qr, "selectattr");
+        selelctnum = GetInteger(qr, "selelctnum");
         selectrule = GetInteger(qr, "selectrule");
         effect = GetInteger(qr, "effect");
         level = GetInteger(qr, "level");

@@ -23,6 +23,7 @@ public class SutraUpgradeRule: GameData{
 	/// </summary>
 	public override void SetValue (SQLiteQuery qr)
 	{
+		symbol = GetInteger(qr,"symbol");
 		level = GetInteger(qr,"level");
 		soulPower = GetInteger(qr,"soulPower");
 		playerLevel = GetInteger(qr,"playerLevel");

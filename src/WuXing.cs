@@ -80,6 +80,7 @@ public class WuXing : SmallGameView
         if (state)
         {
             point = new Vector2(gb.transform.localPosition.x, gb.transform.localPosition.y);
+            toPoint = point;
         }
         else
         {

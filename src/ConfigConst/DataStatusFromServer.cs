@@ -13,6 +13,6 @@ namespace ConfigConst
         ///<summary>已获取</summary>
         public const int STATUS_2 = 2;
         ///<summary>数据无更新</summary>
-        public const int STATUS_3 = 2;
+        public const int STATUS_3 = 3;
     }
 }

@@ -35,7 +35,10 @@ public class CompressToolTests : IDisposable
 	{
 		byte[] original = WriteSample(dir + "config.db", 60000);
 		CompressTool.GetInstance().CompressSingleFile7Zip(dir + "config.db", dir + "config.7z");
-		Assert.True(new FileInfo(dir + "config.7z").Length < original.Length);
+		byte[] packed = File.ReadAllBytes(dir + "config.7z");
+		Assert.True(packed.Length < original.Length);
+		// name length, the name "config.db" in UTF-16, then the packed length: all the bytes that follow
+		Assert.Equal(packed.Length - 30, BitConverter.ToInt64(packed, 22));
 
 		Directory.CreateDirectory(dir + "out/");
 		CompressTool.GetInstance().DecompressSingleFile7Zip(dir + "config.7z", dir + "out/");
@@ -52,7 +55,8 @@ public class CompressToolTests : IDisposable
 		File.WriteAllText(dir + "in/skip.txt", "not packed");
 
 		CompressTool.GetInstance().CompressFiles7Zip(dir + "in", dir + "all.7z", "db");
-		CompressTool.GetInstance().DecompressFiles7Zip(dir + "all.7z", dir + "out/");
+		// the folder given without a closing separator
+		CompressTool.GetInstance().DecompressFiles7Zip(dir + "all.7z", dir + "out");
 
 		Assert.Equal(first, File.ReadAllBytes(dir + "out/a.db"));
 		Assert.Equal(second, File.ReadAllBytes(dir + "out/b.db"));

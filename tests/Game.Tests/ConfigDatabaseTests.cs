@@ -26,6 +26,7 @@ public class ConfigDatabaseTests
 		Assert.Equal("御剑术", data.GetSkillById(201).name);
 		Assert.Contains("慕容", data.GetNameLib(1).lastName);
 		Assert.Null(data.GetSkillById(99999));
+		Assert.Equal(3, data.GetSpriteSkillData(402).selelctnum);
 		GameRun.ForgetSingletons();
 	}
 }

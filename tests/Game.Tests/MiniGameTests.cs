@@ -131,6 +131,14 @@ public class MiniGameTests
 			Assert.Equal("0", stroke.leftTime.text);
 			Assert.Equal(-1, result);
 			Assert.Null(stroke.pFsm.lastEvent);
+
+			SQLiteDataManager.GetInstance().getSmallGameData(SmallGameType.FuWen, 1).limitTime = 0;
+			stroke = Open<OneStroke>("Prefab/Ban/OneStroke", 1);	// no time limit: no countdown,
+			stroke.stopGame();										// not after a pause either
+			stroke.recoverGame();
+			UnityPlayer.Wait(2);
+			Assert.True(stroke.start);
+			Assert.Equal("0", stroke.leftTime.text);
 		}
 	}
 
@@ -175,6 +183,8 @@ public class MiniGameTests
 			Assert.Equal(new Vector3(0, -200, 0), At(board.onebtns[2]));
 			Assert.Equal(new Vector3(300, 0, 0), At(board.hTwobtns[1]));
 			Assert.Equal("0", board.currentStep.text);
+			Assert.Equal("", game.Do("press Wide"));	// a tap without a drag: Down
+			Assert.Equal(new Vector3(100, -100, 0), At(board.vTwobtns[0]));
 
 			Play(game, "Single1 300 20");	// the larger axis, one cell
 			Assert.Equal(new Vector3(100, -400, 0), At(single));

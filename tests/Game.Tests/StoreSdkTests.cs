@@ -106,6 +106,7 @@ public class StoreSdkTests
 	{
 		using (Store s = new Store(platform).ToLoginScreen())
 		{
+			Assert.All(s.phone.Where(c => c.StartsWith("gotoInit(")), c => Assert.Equal("gotoInit()", c));	// no store key from the client
 			bool? finished = null;
 			s.Sdk.loginFinishCallBack = ok => finished = ok;
 			StoreSdk.Send("SDKLoginCallBack", failing);
