@@ -255,10 +255,12 @@ public class CompressTool {
         GLogger.Log("dbg test sourece " + inputFilePath);
         GLogger.Log("dbg test outputPath " + outputDirPath);
 
-        using System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
-        DecompressFile7Zip(outputDirPath, input);
-        input.Flush();
-        input.Close();
+        using (System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open))
+        {
+            DecompressFile7Zip(outputDirPath, input);
+            input.Flush();
+            input.Close();
+        }
         GLogger.Log("DecompressSingleFile7Zip success");
     }
 
@@ -303,23 +305,23 @@ public class CompressTool {
         }
 
 
-        using System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open);
-
-
-        while (input.Position < input.Length) {
-            GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);
-            DecompressFile7Zip(outputDirPath, input);
-            //较早写成的文件中间有填补的零
-            while (input.ReadByte() == 0) {
-                GLogger.Log("dbg test zero byte");
+        using (System.IO.FileStream input = new System.IO.FileStream(inputFilePath, System.IO.FileMode.Open))
+        {
+            while (input.Position < input.Length) {
+                GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);
+                DecompressFile7Zip(outputDirPath, input);
+                //较早写成的文件中间有填补的零
+                while (input.ReadByte() == 0) {
+                    GLogger.Log("dbg test zero byte");
+                }
+                if (input.Position<input.Length) {
+                    input.Seek(-1, SeekOrigin.Current);
+                }
             }
-            if (input.Position<input.Length) {
-                input.Seek(-1, SeekOrigin.Current);
-            }
+
+            input.Flush();
+            input.Close();
         }
-        
-        input.Flush();
-        input.Close();
 
     }
 
@@ -544,16 +546,18 @@ public class CompressTool {
         {
             Directory.CreateDirectory(DirPath);
         }
-        using System.IO.FileStream input = new System.IO.FileStream(compressPath, System.IO.FileMode.Open);
-        while (input.Position < input.Length)
+        using (System.IO.FileStream input = new System.IO.FileStream(compressPath, System.IO.FileMode.Open))
         {
-            GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);
-            DecompressGZip(input, DirPath);
-        }
-      
+            while (input.Position < input.Length)
+            {
+                GLogger.Log("dbg test input.Position" + input.Position + " input.Length" + input.Length);
+                DecompressGZip(input, DirPath);
+            }
 
-        input.Flush();
-        input.Close();
+
+            input.Flush();
+            input.Close();
+        }
     }
     #endregion
 }
